@@ -323,7 +323,7 @@ namespace DiversityWorkbench.Maintenance.Synchronize
             this.tableLayoutPanelSynTermsText.SetColumnSpan(this.labelDatabase, 2);
             this.labelDatabase.Dock = System.Windows.Forms.DockStyle.Fill;
             this.labelDatabase.ForeColor = System.Drawing.Color.Blue;
-            this.labelDatabase.Image = global::ResourceWorkbench.Database;
+            this.labelDatabase.Image = global::DiversityWorkbench.Properties.Resources.Database;
             this.labelDatabase.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelDatabase.Location = new System.Drawing.Point(3, 0);
             this.labelDatabase.MinimumSize = new System.Drawing.Size(0, 16);

@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DiversityWorkbench;
+
+namespace DiversityProjects
+{
+    /// <summary>
+    /// The project tree and the tabs that edit the selected project
+    /// </summary>
+    public partial class FormDiversityProjects
+    {
+        #region Data
+
+        /// <summary>
+        /// Reads the columns of the tables and the lists, binds the grids and fills the project tree
+        /// </summary>
+        private void initData()
+        {
+            try
+            {
+                foreach (DataTable T in this.dataSetDiversityProjects.Tables)
+                {
+                    T.Clear();
+                    T.PrimaryKey = null;
+                    T.Constraints.Clear();
+                    T.Columns.Clear();
+                }
+                foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
+                    A.Fill(this.dataSetDiversityProjects.Tables[A.TableName], -1);
+                foreach (DataTable T in this.dataSetDiversityProjects.Tables)
+                {
+                    // the key is kept by the adapter, the database checks the rows when they are saved
+                    T.PrimaryKey = null;
+                    T.Constraints.Clear();
+                    foreach (DataColumn C in T.Columns) C.AllowDBNull = true;
+                }
+                foreach (Control G in new Control[] { this.dataGridViewSettings, this.dataGridViewAgents, this.dataGridViewRoles, this.dataGridViewLicense,
+                    this.dataGridViewResources, this.dataGridViewReferences, this.dataGridViewDescriptor, this.dataGridViewID, this.dataGridViewArchive, this.dataGridViewArchiveIdentifier })
+                {
+                    DataGridView Grid = (DataGridView)G;
+                    Grid.AutoGenerateColumns = true;
+                    ((BindingSource)Grid.DataSource).ResetBindings(true);
+                }
+                this.ComboColumn(this.dataGridViewDescriptor, "Language", this.languageEnumBindingSource, "DisplayText", "Code");
+                this.ComboColumn(this.dataGridViewDescriptor, "ElementID", this.projectDescriptorElementBindingSource, "DisplayText", "ElementID");
+                this.ComboColumn(this.dataGridViewID, "Type", this.projectIdentifierTypeBindingSource, "Type", "Type");
+                this.FillProjectTree();
+            }
+            catch (Exception ex) { ExceptionHandling.WriteToErrorLogFile(ex); }
+        }
+
+        private void ComboColumn(DataGridView Grid, string Column, BindingSource Source, string Display, string Value)
+        {
+            Grid.AutoGenerateColumns = false;
+            if (!Grid.Columns.Contains(Column)) return;
+            DataGridViewComboBoxColumn C = new DataGridViewComboBoxColumn();
+            C.Name = C.DataPropertyName = Column;
+            C.HeaderText = Column;
+            C.DataSource = Source;
+            C.DisplayMember = Display;
+            C.ValueMember = Value;
+            int i = Grid.Columns[Column].Index;
+            Grid.Columns.RemoveAt(i);
+            Grid.Columns.Insert(i, C);
+        }
+
+        #endregion
+
+        #region Project tree
+
+        /// <summary>
+        /// The projects as a tree of Project.ProjectParentID
+        /// </summary>
+        internal void FillProjectTree()
+        {
+            DataTable dt = new DataTable();
+            string Error = "";
+            FormFunctions.SqlFillTable("SELECT ProjectID, Project, ProjectParentID FROM Project ORDER BY Project", ref dt, ref Error);
+            Dictionary<int, TreeNode> Nodes = new Dictionary<int, TreeNode>();
+            foreach (DataRow R in dt.Rows)
+                Nodes[(int)R["ProjectID"]] = new TreeNode(R["Project"].ToString()) { Tag = (int)R["ProjectID"] };
+            this.treeViewProjects.BeginUpdate();
+            this.treeViewProjects.Nodes.Clear();
+            foreach (DataRow R in dt.Rows)
+            {
+                TreeNode N = Nodes[(int)R["ProjectID"]];
+                if (!R.IsNull("ProjectParentID") && Nodes.ContainsKey((int)R["ProjectParentID"]) && (int)R["ProjectParentID"] != (int)R["ProjectID"])
+                    Nodes[(int)R["ProjectParentID"]].Nodes.Add(N);
+                else
+                    this.treeViewProjects.Nodes.Add(N);
+            }
+            this.treeViewProjects.ExpandAll();
+            this.treeViewProjects.EndUpdate();
+            if (Nodes.ContainsKey(this._ProjectID))
+                this.treeViewProjects.SelectedNode = Nodes[this._ProjectID];
+            else if (this.treeViewProjects.Nodes.Count > 0)
+                this.treeViewProjects.SelectedNode = this.treeViewProjects.Nodes[0];
+        }
+
+        /// <summary>
+        /// The IDs of the projects in the tree
+        /// </summary>
+        internal List<int> ProjectIDs()
+        {
+            List<int> IDs = new List<int>();
+            Stack<TreeNode> S = new Stack<TreeNode>();
+            foreach (TreeNode N in this.treeViewProjects.Nodes) S.Push(N);
+            while (S.Count > 0)
+            {
+                TreeNode N = S.Pop();
+                IDs.Add((int)N.Tag);
+                foreach (TreeNode C in N.Nodes) S.Push(C);
+            }
+            return IDs;
+        }
+
+        private void treeViewProjects_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node == null || (int)e.Node.Tag == this._ProjectID) return;
+            string Error = "";
+            if (!this.SaveProject(ref Error))
+                MessageBox.Show("Saving the project failed:\r\n" + Error);
+            this.SelectProject((int)e.Node.Tag);
+        }
+
+        /// <summary>
+        /// Fills the dataset for the project
+        /// </summary>
+        internal void SelectProject(int ProjectID)
+        {
+            try
+            {
+                this._ProjectID = ProjectID;
+                foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
+                {
+                    DataTable T = this.dataSetDiversityProjects.Tables[A.TableName];
+                    A.Fill(T, ProjectID);
+                    if (T.Columns.Contains("ProjectID")) T.Columns["ProjectID"].DefaultValue = ProjectID;
+                }
+                DataTable P = this.dataSetDiversityProjects.Tables["Project"];
+                this.labelHeader.Text = P.Rows.Count > 0 ? P.Rows[0]["Project"].ToString() : "";
+                this.projectAgentBindingSource_CurrentChanged(null, null);
+                this.projectArchiveBindingSource_CurrentChanged(null, null);
+            }
+            catch (Exception ex) { ExceptionHandling.WriteToErrorLogFile(ex); }
+        }
+
+        /// <summary>
+        /// Writes the edits of the selected project through the adapters
+        /// </summary>
+        internal bool SaveProject(ref string Error)
+        {
+            if (this._ProjectID < 0 || Settings.ServerConnection == null) return true;
+            this.Validate();
+            foreach (BindingSource B in new BindingSource[] { this.projectBindingSource, this.projectSettingBindingSource, this.projectAgentBindingSource,
+                this.projectAgentRoleBindingSource, this.projectLicenseBindingSource, this.projectResourceBindingSource, this.projectReferenceBindingSource,
+                this.projectDescriptorBindingSource, this.projectIdentifierBindingSource, this.projectArchiveBindingSource, this.projectArchiveIdentifierBindingSource })
+                B.EndEdit();
+            bool OK = true;
+            foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
+            {
+                try
+                {
+                    DataTable T = this.dataSetDiversityProjects.Tables[A.TableName];
+                    if (T.GetChanges() != null) A.Update(T);
+                }
+                catch (Exception ex)
+                {
+                    ExceptionHandling.WriteToErrorLogFile(ex);
+                    Error += A.TableName + ": " + ex.Message + "\r\n";
+                    OK = false;
+                }
+            }
+            if (this.labelHeader.Text != this.textBoxProject.Text && this.dataSetDiversityProjects.Tables["Project"].Rows.Count > 0)
+            {
+                this.labelHeader.Text = this.textBoxProject.Text;
+                if (this.treeViewProjects.SelectedNode != null) this.treeViewProjects.SelectedNode.Text = this.textBoxProject.Text;
+            }
+            return OK;
+        }
+
+        #endregion
+
+        #region New and delete
+
+        private void toolStripButtonNewProject_Click(object sender, EventArgs e)
+        {
+            this.NewProject(null);
+        }
+
+        private void toolStripButtonNewChild_Click(object sender, EventArgs e)
+        {
+            if (this._ProjectID < 0) MessageBox.Show("Please select a project");
+            else this.NewProject(this._ProjectID);
+        }
+
+        private void NewProject(int? ParentID)
+        {
+            FormGetString f = new FormGetString("New project", "Name of the new project:", "");
+            if (f.ShowDialog(this) != DialogResult.OK) return;
+            string Error = "";
+            if (this.InsertProject(f.Value, ParentID, ref Error) < 0)
+                MessageBox.Show(Error);
+        }
+
+        /// <summary>
+        /// Adds a project (a child of ParentID when given) and selects it; returns its ID, -1 on failure
+        /// </summary>
+        internal int InsertProject(string Name, int? ParentID, ref string Error)
+        {
+            if (Name == null || Name.Trim().Length == 0)
+            {
+                Error = "Please give a name for the project";
+                return -1;
+            }
+            this.SaveProject(ref Error);
+            int ID;
+            if (!int.TryParse(FormFunctions.SqlExecuteScalar("INSERT INTO Project (Project, ProjectParentID) VALUES (@P0, @P1); SELECT SCOPE_IDENTITY()",
+                ref Error, Name.Trim(), ParentID), out ID))
+                return -1;
+            this._ProjectID = ID;
+            this.FillProjectTree();
+            this.SelectProject(ID);
+            return ID;
+        }
+
+        private void toolStripButtonDeleteProject_Click(object sender, EventArgs e)
+        {
+            if (this._ProjectID < 0) return;
+            if (MessageBox.Show("Delete the project " + this.labelHeader.Text + " with all its data?", "Delete project", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                return;
+            string Error = "";
+            if (!this.DeleteProject(this._ProjectID, ref Error))
+                MessageBox.Show(Error);
+        }
+
+        /// <summary>
+        /// Deletes the project with its rows in every table; its child projects move to its parent
+        /// </summary>
+        internal bool DeleteProject(int ProjectID, ref string Error)
+        {
+            bool OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM ProjectArchiveIdentifier WHERE ArchiveID IN (SELECT ArchiveID FROM ProjectArchive WHERE ProjectID = @P0)", ref Error, ProjectID);
+            foreach (string T in new string[] { "ProjectAgentRole", "ProjectAgent", "ProjectSetting", "ProjectLicense", "ProjectResource", "ProjectReference",
+                "ProjectDescriptor", "ProjectIdentifier", "ProjectArchive" })
+                OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM [" + T + "] WHERE ProjectID = @P0", ref Error, ProjectID) && OK;
+            string Parent = FormFunctions.SqlExecuteScalar("SELECT ProjectParentID FROM Project WHERE ProjectID = @P0", ref Error, ProjectID);
+            OK = FormFunctions.SqlExecuteNonQuery("UPDATE Project SET ProjectParentID = @P0 WHERE ProjectParentID = @P1", ref Error, Parent.Length == 0 ? null : Parent, ProjectID) && OK;
+            OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM Project WHERE ProjectID = @P0", ref Error, ProjectID) && OK;
+            this._ProjectID = -1;
+            this.FillProjectTree();
+            if (this.treeViewProjects.Nodes.Count == 0)
+                foreach (DataTable T in this.dataSetDiversityProjects.Tables) if (T.Columns.Contains("ProjectID")) T.Clear();
+            return OK;
+        }
+
+        #endregion
+
+        #region Tabs
+
+        private void AddRow(BindingSource Source)
+        {
+            if (this._ProjectID < 0) return;
+            Source.AddNew();
+            Source.EndEdit();
+        }
+
+        /// <summary>
+        /// The roles follow the selected agent
+        /// </summary>
+        private void projectAgentBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            DataRowView Agent = this.projectAgentBindingSource.Current as DataRowView;
+            DataTable Roles = this.dataSetDiversityProjects.Tables["ProjectAgentRole"];
+            if (Agent == null || Agent.Row.IsNull("ProjectAgentID") || !Roles.Columns.Contains("ProjectAgentID"))
+            {
+                this.projectAgentRoleBindingSource.Filter = "1 = 0";
+                return;
+            }
+            this.projectAgentRoleBindingSource.Filter = "ProjectAgentID = " + Agent["ProjectAgentID"].ToString();
+            Roles.Columns["ProjectAgentID"].DefaultValue = Agent["ProjectAgentID"];
+            Roles.Columns["AgentName"].DefaultValue = Agent["AgentName"];
+            Roles.Columns["AgentURI"].DefaultValue = Agent.Row.IsNull("AgentURI") ? "" : Agent["AgentURI"];
+        }
+
+        /// <summary>
+        /// The identifiers follow the selected archive
+        /// </summary>
+        private void projectArchiveBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            DataRowView Archive = this.projectArchiveBindingSource.Current as DataRowView;
+            DataTable Identifiers = this.dataSetDiversityProjects.Tables["ProjectArchiveIdentifier"];
+            if (Archive == null || Archive.Row.IsNull("ArchiveID") || !Identifiers.Columns.Contains("ArchiveID"))
+            {
+                this.projectArchiveIdentifierBindingSource.Filter = "1 = 0";
+                return;
+            }
+            this.projectArchiveIdentifierBindingSource.Filter = "ArchiveID = " + Archive["ArchiveID"].ToString();
+            Identifiers.Columns["ArchiveID"].DefaultValue = Archive["ArchiveID"];
+        }
+
+        #endregion
+    }
+}
