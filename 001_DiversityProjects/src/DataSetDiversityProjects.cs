@@ -75,8 +75,12 @@ namespace DiversityProjects.DataSetDiversityProjectsTableAdapters
                     A.FillSchema(dataTable, SchemaType.Source);
                     this._Keys.Clear();
                     foreach (DataColumn K in dataTable.PrimaryKey) this._Keys.Add(K.ColumnName);
+                    // the key is kept here, the database checks the rows when they are saved
+                    dataTable.PrimaryKey = null;
+                    dataTable.Constraints.Clear();
                     foreach (DataColumn Col in dataTable.Columns)
                     {
+                        Col.AllowDBNull = true;
                         if (!Col.AutoIncrement) continue;
                         Col.AutoIncrementSeed = -1;
                         Col.AutoIncrementStep = -1;

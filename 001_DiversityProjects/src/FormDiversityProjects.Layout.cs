@@ -115,6 +115,8 @@ namespace DiversityProjects
             this.splitContainerMain.Panel2Collapsed = true;
             this.splitContainerMain.Panel1.Controls.Add(this.splitContainerData);
             this.splitContainerData.Dock = DockStyle.Fill;
+            this.splitContainerData.Size = new System.Drawing.Size(1004, 694);
+            this.splitContainerData.FixedPanel = FixedPanel.Panel1;
             this.splitContainerData.SplitterDistance = 260;
             // 
             // the project tree under toolStripHierarchy
@@ -139,6 +141,7 @@ namespace DiversityProjects
             this.splitContainerData.Panel2.Controls.Add(this.tableLayoutPanelHeader);
             this.splitContainerSettings.Dock = DockStyle.Fill;
             this.splitContainerSettings.Orientation = Orientation.Horizontal;
+            this.splitContainerSettings.Size = new System.Drawing.Size(740, 668);
             this.splitContainerSettings.SplitterDistance = 150;
             this.splitContainerSettings.Panel1.Controls.Add(this.splitContainerDetailsAndAgents);
             this.splitContainerSettings.Panel2.Controls.Add(this.tabControlSettingsAgentsResources);
@@ -259,6 +262,7 @@ namespace DiversityProjects
             Source.DataMember = Table;
             Grid.Dock = DockStyle.Fill;
             Grid.DataSource = Source;
+            Grid.AllowUserToAddRows = false;
             Grid.Name = "dataGridView" + Table;
             Grid.DataError += delegate (object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             this.AddButton(ToolStrip, "Add", global::DiversityProjects.Properties.Resources.Add, delegate { this.AddRow(Source); });

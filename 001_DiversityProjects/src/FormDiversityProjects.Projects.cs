@@ -29,19 +29,14 @@ namespace DiversityProjects
                 }
                 foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
                     A.Fill(this.dataSetDiversityProjects.Tables[A.TableName], -1);
-                foreach (DataTable T in this.dataSetDiversityProjects.Tables)
-                {
-                    // the key is kept by the adapter, the database checks the rows when they are saved
-                    T.PrimaryKey = null;
-                    T.Constraints.Clear();
-                    foreach (DataColumn C in T.Columns) C.AllowDBNull = true;
-                }
                 foreach (Control G in new Control[] { this.dataGridViewSettings, this.dataGridViewAgents, this.dataGridViewRoles, this.dataGridViewLicense,
                     this.dataGridViewResources, this.dataGridViewReferences, this.dataGridViewDescriptor, this.dataGridViewID, this.dataGridViewArchive, this.dataGridViewArchiveIdentifier })
                 {
                     DataGridView Grid = (DataGridView)G;
+                    object Source = Grid.DataSource;
                     Grid.AutoGenerateColumns = true;
-                    ((BindingSource)Grid.DataSource).ResetBindings(true);
+                    Grid.DataSource = null;
+                    Grid.DataSource = Source;
                 }
                 this.ComboColumn(this.dataGridViewDescriptor, "Language", this.languageEnumBindingSource, "DisplayText", "Code");
                 this.ComboColumn(this.dataGridViewDescriptor, "ElementID", this.projectDescriptorElementBindingSource, "DisplayText", "ElementID");
@@ -80,7 +75,8 @@ namespace DiversityProjects
             FormFunctions.SqlFillTable("SELECT ProjectID, Project, ProjectParentID FROM Project ORDER BY Project", ref dt, ref Error);
             Dictionary<int, TreeNode> Nodes = new Dictionary<int, TreeNode>();
             foreach (DataRow R in dt.Rows)
-                Nodes[(int)R["ProjectID"]] = new TreeNode(R["Project"].ToString()) { Tag = (int)R["ProjectID"] };
+                Nodes[(int)R["ProjectID"]] = new TreeNode(R["Project"].ToString()) { Tag = (int)R["ProjectID"], Name = R["ProjectID"].ToString() };
+            this._FillingTree = true;
             this.treeViewProjects.BeginUpdate();
             this.treeViewProjects.Nodes.Clear();
             foreach (DataRow R in dt.Rows)
@@ -97,7 +93,12 @@ namespace DiversityProjects
                 this.treeViewProjects.SelectedNode = Nodes[this._ProjectID];
             else if (this.treeViewProjects.Nodes.Count > 0)
                 this.treeViewProjects.SelectedNode = this.treeViewProjects.Nodes[0];
+            this._FillingTree = false;
+            if (this.treeViewProjects.SelectedNode != null)
+                this.SelectProject((int)this.treeViewProjects.SelectedNode.Tag);
         }
+
+        private bool _FillingTree;
 
         /// <summary>
         /// The IDs of the projects in the tree
@@ -118,7 +119,7 @@ namespace DiversityProjects
 
         private void treeViewProjects_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (e.Node == null || (int)e.Node.Tag == this._ProjectID) return;
+            if (this._FillingTree || e.Node == null || (int)e.Node.Tag == this._ProjectID) return;
             string Error = "";
             if (!this.SaveProject(ref Error))
                 MessageBox.Show("Saving the project failed:\r\n" + Error);
@@ -137,7 +138,7 @@ namespace DiversityProjects
                 {
                     DataTable T = this.dataSetDiversityProjects.Tables[A.TableName];
                     A.Fill(T, ProjectID);
-                    if (T.Columns.Contains("ProjectID")) T.Columns["ProjectID"].DefaultValue = ProjectID;
+                    if (T.Columns.Contains("ProjectID") && !T.Columns["ProjectID"].AutoIncrement) T.Columns["ProjectID"].DefaultValue = ProjectID;
                 }
                 DataTable P = this.dataSetDiversityProjects.Tables["Project"];
                 this.labelHeader.Text = P.Rows.Count > 0 ? P.Rows[0]["Project"].ToString() : "";
@@ -173,10 +174,12 @@ namespace DiversityProjects
                     OK = false;
                 }
             }
-            if (this.labelHeader.Text != this.textBoxProject.Text && this.dataSetDiversityProjects.Tables["Project"].Rows.Count > 0)
+            DataTable P = this.dataSetDiversityProjects.Tables["Project"];
+            if (P.Rows.Count > 0)
             {
-                this.labelHeader.Text = this.textBoxProject.Text;
-                if (this.treeViewProjects.SelectedNode != null) this.treeViewProjects.SelectedNode.Text = this.textBoxProject.Text;
+                // a changed name is shown in the tree
+                TreeNode[] Nodes = this.treeViewProjects.Nodes.Find(this._ProjectID.ToString(), true);
+                if (Nodes.Length > 0) Nodes[0].Text = P.Rows[0]["Project"].ToString();
             }
             return OK;
         }
@@ -222,7 +225,6 @@ namespace DiversityProjects
                 return -1;
             this._ProjectID = ID;
             this.FillProjectTree();
-            this.SelectProject(ID);
             return ID;
         }
 
@@ -262,8 +264,9 @@ namespace DiversityProjects
         private void AddRow(BindingSource Source)
         {
             if (this._ProjectID < 0) return;
-            Source.AddNew();
-            Source.EndEdit();
+            DataTable T = this.dataSetDiversityProjects.Tables[Source.DataMember];
+            T.Rows.Add(T.NewRow());
+            Source.Position = Source.Count - 1;
         }
 
         /// <summary>

@@ -30,6 +30,7 @@ namespace DiversityProjects
             this.Controls.Add(this.comboBoxValue);
             this.Controls.Add(this.textBoxValue);
             this.Controls.Add(this.labelText);
+            this.ActiveControl = List.Length > 0 ? (Control)this.comboBoxValue : this.textBoxValue;
             this.AcceptButton = OK;
             this.CancelButton = Cancel;
             this.StartPosition = FormStartPosition.CenterParent;

@@ -150,6 +150,7 @@ namespace SqlServerStandIn
             Match upd = Regex.Match(s, @"^\s*UPDATE\s+(\w+)\s+SET\s+(.*?)\s+FROM\s+(\[[^\]]+\]|\w+)\s+(?:AS\s+)?\1\s+(WHERE\s+.*)$", O);
             if (upd.Success)
                 s = "UPDATE " + upd.Groups[3].Value + " " + upd.Groups[1].Value + " SET " + upd.Groups[2].Value + " " + upd.Groups[4].Value;
+            s = Regex.Replace(s, @"\bSET\s+IDENTITY_INSERT\s+\S+\s+(ON|OFF)\s*;?", "", O);
             s = Regex.Replace(s, @"\bIDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)", "AUTO_INCREMENT", O);
             s = Regex.Replace(s, @"\bN?VARCHAR\s*\(\s*MAX\s*\)", "LONGTEXT", O);
             s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "CURRENT_TIMESTAMP", O);

@@ -31,3 +31,18 @@ namespace DiversityProjects.Properties {
         }
     }
 }
+
+namespace DiversityProjects.Properties {
+    
+    
+    internal sealed partial class Settings {
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("DiversityWorkbenchFeedback")]
+        public string FeedbackDatabase {
+            get {
+                return ((string)(this["FeedbackDatabase"]));
+            }
+        }
+    }
+}
