@@ -31,7 +31,7 @@ namespace DiversityProjects.Tests
         public void Dispose()
         {
             string Error = "";
-            FormFunctions.SqlExecuteNonQuery(Settings.ServerConnection.Copy(""), "DROP DATABASE [" + this.Name + "]", ref Error);
+            FormFunctions.SqlExecuteNonQuery(Settings.ServerConnection.Copy(""), "DROP DATABASE [" + Settings.ServerConnection.DatabaseName + "]", ref Error);
             this.Form.Dispose();
         }
 
@@ -47,6 +47,29 @@ namespace DiversityProjects.Tests
         {
             string Error = "";
             Assert.True(FormFunctions.SqlExecuteNonQuery(SQL, ref Error, Values), Error);
+        }
+
+        /// <summary>
+        /// Closes the message boxes the program shows while Action runs and returns their texts
+        /// </summary>
+        public static string CloseMessages(Action Action)
+        {
+            string Texts = "";
+            System.Windows.Forms.Timer T = new System.Windows.Forms.Timer() { Interval = 300 };
+            T.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form F in new System.Collections.ArrayList(System.Windows.Forms.Application.OpenForms))
+                    if (F.GetType().Name.Contains("MessageBox"))
+                    {
+                        foreach (System.Windows.Forms.Control C in F.Controls) Texts += C.Text + "\n";
+                        Texts += F.Text + "\n";
+                        F.Close();
+                    }
+            };
+            T.Start();
+            try { Action(); }
+            finally { T.Stop(); }
+            return Texts;
         }
 
         public static T Field<T>(object Owner, string Name)

@@ -16,7 +16,7 @@ if ! mariadb-admin --protocol=socket -S "$DIR/mysqld.sock" -uroot ping >/dev/nul
   fi
   (setsid mariadbd --no-defaults --user="$ME" --datadir="$DIR/data" --socket="$DIR/mysqld.sock" \
     --port="$PORT" --bind-address=127.0.0.1 --skip-name-resolve --pid-file="$DIR/mysqld.pid" \
-    --log-error="$DIR/error.log" --sql-mode="MSSQL,NO_BACKSLASH_ESCAPES" --lower-case-table-names=0 \
+    --log-error="$DIR/error.log" --sql-mode="MSSQL,NO_BACKSLASH_ESCAPES,STRICT_ALL_TABLES" --lower-case-table-names=0 \
     </dev/null >/dev/null 2>&1 &)
   for i in $(seq 1 60); do
     mariadb-admin --protocol=socket -S "$DIR/mysqld.sock" -uroot ping >/dev/null 2>&1 && break
@@ -29,7 +29,7 @@ for f in "$HERE"/../Modules/*.sql; do
   DB="$(basename "$f" .sql)"
   if [ -z "$($SQL -N -e "SHOW DATABASES LIKE '$DB'")" ]; then
     $SQL -e "CREATE DATABASE \`$DB\`"
-    $SQL --init-command="SET sql_mode='MSSQL,NO_BACKSLASH_ESCAPES'" "$DB" < "$f"
+    $SQL --init-command="SET sql_mode='MSSQL,NO_BACKSLASH_ESCAPES,STRICT_ALL_TABLES'" "$DB" < "$f"
   fi
 done
 echo "MariaDB stand-in for SQL Server on 127.0.0.1,$PORT"

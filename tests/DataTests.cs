@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+namespace DiversityProjects.Tests
+{
+    [Collection("Database")]
+    public class DataTests
+    {
+        private readonly DatabaseFixture _Db;
+
+        public DataTests(DatabaseFixture Db) { this._Db = Db; }
+
+        [Fact]
+        public void ExportedRowsImportBackAndAWrongColumnImportsNothing()
+        {
+            string Error = "", Report = "";
+            int ID = this._Db.Form.InsertProject("Exported", null, ref Error);
+            this._Db.Execute("INSERT INTO ProjectResource (ProjectID, DisplayText, URI) VALUES (@P0, 'Site', 'https://site.test')", ID);
+            string File = Path.GetTempFileName();
+            Assert.Equal(1, this._Db.Form.ExportTable("ProjectResource", File, new List<int>() { ID }, ref Error));
+            this._Db.Execute("DELETE FROM ProjectResource WHERE ProjectID = @P0", ID);
+            Assert.Equal(1, this._Db.Form.ImportFile(File, "ProjectResource", ref Report));
+            Assert.Equal("https://site.test", this._Db.Scalar("SELECT URI FROM ProjectResource WHERE ProjectID = @P0", ID));
+            System.IO.File.WriteAllText(File, "ProjectID\tColour\r\n" + ID.ToString() + "\tred\r\n");
+            Assert.Equal(0, this._Db.Form.ImportFile(File, "ProjectResource", ref Report));
+            Assert.Contains("has no column Colour", Report);
+            System.IO.File.WriteAllText(File, "ProjectID\tDisplayText\r\nnot a number\tx\r\n");
+            Assert.Equal(0, this._Db.Form.ImportFile(File, "ProjectResource", ref Report));
+            Assert.StartsWith("0 rows imported, 1 errors", Report);
+        }
+
+        [Fact]
+        public void ArchivedProjectsAreRestoredAfterAReset()
+        {
+            string Error = "", Report = "";
+            int ID = this._Db.Form.InsertProject("Archived", null, ref Error);
+            this._Db.Execute("INSERT INTO ProjectIdentifier (ProjectID, Identifier) VALUES (@P0, 'A-1')", ID);
+            string Folder = this._Db.Form.CreateArchive(this._Db.Form.ProjectIDs(), ref Error);
+            string Count = this._Db.Scalar("SELECT COUNT(*) FROM Project");
+            Assert.True(this._Db.Form.ResetDatabase(ref Error), Error);
+            Assert.Equal("0", this._Db.Scalar("SELECT COUNT(*) FROM Project"));
+            Assert.True(this._Db.Form.RestoreArchive(Folder, ref Report), Report);
+            Assert.Equal(Count, this._Db.Scalar("SELECT COUNT(*) FROM Project"));
+            Assert.Equal("A-1", this._Db.Scalar("SELECT Identifier FROM ProjectIdentifier WHERE ProjectID = @P0", ID));
+            Assert.Contains("name=\"ProjectIdentifier\"", File.ReadAllText(this._Db.Form.CreateSchema()));
+        }
+    }
+}
