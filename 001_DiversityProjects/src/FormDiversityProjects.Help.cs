@@ -18,7 +18,12 @@ namespace DiversityProjects
         /// </summary>
         internal void OpenAddress(string Address)
         {
-            try { System.Diagnostics.Process.Start(Address); }
+            try
+            {
+                // on Unix the desktop's opener (xdg-open) is asked directly
+                if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + Address + "\"");
+                else System.Diagnostics.Process.Start(Address);
+            }
             catch (Exception ex)
             {
                 ExceptionHandling.WriteToErrorLogFile(ex);
