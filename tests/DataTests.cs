@@ -18,7 +18,10 @@ namespace DiversityProjects.Tests
             int ID = this._Db.Form.InsertProject("Exported", null, ref Error);
             this._Db.Execute("INSERT INTO ProjectResource (ProjectID, DisplayText, URI) VALUES (@P0, 'Site', 'https://site.test')", ID);
             string File = Path.GetTempFileName();
-            Assert.Equal(1, this._Db.Form.ExportTable("ProjectResource", File, new List<int>() { ID }, ref Error));
+            Assert.Equal(0, this._Db.Form.ExportTable("ProjectResource", File, new List<int>() { ID }, ref Error, "ProjectID", "Colour"));
+            Assert.Equal("The table ProjectResource has no column Colour", Error);
+            Assert.Equal(1, this._Db.Form.ExportTable("ProjectResource", File, new List<int>() { ID }, ref Error, "ProjectID", " DisplayText", "URI"));
+            Assert.StartsWith("ProjectID\tDisplayText\tURI\r\n", System.IO.File.ReadAllText(File));
             this._Db.Execute("DELETE FROM ProjectResource WHERE ProjectID = @P0", ID);
             Assert.Equal(1, this._Db.Form.ImportFile(File, "ProjectResource", ref Report));
             Assert.Equal("https://site.test", this._Db.Scalar("SELECT URI FROM ProjectResource WHERE ProjectID = @P0", ID));

@@ -32,10 +32,13 @@ namespace DiversityProjects
         {
             FormGetString Table = new FormGetString("Export wizard", "Table to export (the rows of the selected project):", "Project", this.Tables().ToArray());
             if (Table.ShowDialog(this) != DialogResult.OK) return;
+            FormGetString Columns = new FormGetString("Export wizard", "Columns to export, separated by commas:",
+                string.Join(", ", new DiversityWorkbench.Data.Table(Table.Value, Settings.ConnectionString).Columns.Keys));
+            if (Columns.ShowDialog(this) != DialogResult.OK) return;
             SaveFileDialog f = new SaveFileDialog() { FileName = Table.Value + ".txt", InitialDirectory = Settings.ResourcesDirectory };
             if (f.ShowDialog(this) != DialogResult.OK) return;
             string Error = "";
-            int Count = this.ExportTable(Table.Value, f.FileName, new List<int>() { this._ProjectID }, ref Error);
+            int Count = this.ExportTable(Table.Value, f.FileName, new List<int>() { this._ProjectID }, ref Error, Columns.Value.Split(','));
             MessageBox.Show(Count.ToString() + " rows written to " + f.FileName + "\r\n" + Error, "Export wizard");
         }
 
@@ -43,11 +46,18 @@ namespace DiversityProjects
         /// Writes the rows of the projects as a tab-separated file with a header line; tables without
         /// ProjectID are written whole. Returns the number of rows.
         /// </summary>
-        internal int ExportTable(string Table, string File, List<int> ProjectIDs, ref string Error)
+        internal int ExportTable(string Table, string File, List<int> ProjectIDs, ref string Error, params string[] Columns)
         {
             DataTable dt = new DataTable();
             DiversityWorkbench.Data.Table T = new DiversityWorkbench.Data.Table(Table, Settings.ConnectionString);
-            string SQL = "SELECT * FROM " + QuoteName(Table);
+            List<string> Selected = new List<string>();
+            foreach (string C in Columns)
+            {
+                if (C.Trim().Length == 0) continue;
+                if (!T.Columns.ContainsKey(C.Trim())) { Error = "The table " + Table + " has no column " + C.Trim(); return 0; }
+                Selected.Add(QuoteName(C.Trim()));
+            }
+            string SQL = "SELECT " + (Selected.Count == 0 ? "*" : string.Join(", ", Selected)) + " FROM " + QuoteName(Table);
             object[] Values = new object[ProjectIDs.Count];
             if (T.Columns.ContainsKey("ProjectID"))
             {
