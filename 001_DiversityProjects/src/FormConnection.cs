@@ -18,34 +18,18 @@ namespace DiversityProjects
         {
             this.Text = "Connection";
             TableLayoutPanel T = new TableLayoutPanel() { Dock = DockStyle.Fill, ColumnCount = 2 };
-            this.textBoxServer = this.Row(T, "Server:", new TextBox() { Text = Server.DatabaseServer });
-            this.textBoxPort = this.Row(T, "Port:", new TextBox() { Text = Server.Port > 0 ? Server.Port.ToString() : "" });
-            this.checkBoxIntegrated = this.Row(T, "", new CheckBox() { Text = "Integrated security", Checked = Server.IsTrustedConnection });
-            this.textBoxLogin = this.Row(T, "Login:", new TextBox() { Text = Server.LoginName });
-            this.textBoxPassword = this.Row(T, "Password:", new TextBox() { Text = Server.Password, UseSystemPasswordChar = true });
-            this.comboBoxDatabase = this.Row(T, "Database:", new ComboBox() { Text = Server.DatabaseName });
+            this.textBoxServer = FormGetString.Row(T, "Server:", new TextBox() { Text = Server.DatabaseServer });
+            this.textBoxPort = FormGetString.Row(T, "Port:", new TextBox() { Text = Server.Port > 0 ? Server.Port.ToString() : "" });
+            this.checkBoxIntegrated = FormGetString.Row(T, "", new CheckBox() { Text = "Integrated security", Checked = Server.IsTrustedConnection });
+            this.textBoxLogin = FormGetString.Row(T, "Login:", new TextBox() { Text = Server.LoginName });
+            this.textBoxPassword = FormGetString.Row(T, "Password:", new TextBox() { Text = Server.Password, UseSystemPasswordChar = true });
+            this.comboBoxDatabase = FormGetString.Row(T, "Database:", new ComboBox() { Text = Server.DatabaseName });
             this.comboBoxDatabase.DropDown += new EventHandler(this.comboBoxDatabase_DropDown);
             this.checkBoxIntegrated.CheckedChanged += delegate { this.textBoxLogin.Enabled = this.textBoxPassword.Enabled = !this.checkBoxIntegrated.Checked; };
             this.textBoxLogin.Enabled = this.textBoxPassword.Enabled = !Server.IsTrustedConnection;
-            Button OK = new Button() { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
-            Button Cancel = new Button() { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-            Panel Buttons = new Panel() { Dock = DockStyle.Bottom, Height = 28 };
-            Buttons.Controls.Add(OK);
-            Buttons.Controls.Add(Cancel);
             this.Controls.Add(T);
-            this.Controls.Add(Buttons);
-            this.AcceptButton = OK;
-            this.CancelButton = Cancel;
-            this.StartPosition = FormStartPosition.CenterParent;
+            FormGetString.AddOKCancel(this);
             this.ClientSize = new System.Drawing.Size(360, 220);
-        }
-
-        private C Row<C>(TableLayoutPanel T, string Label, C Control) where C : Control
-        {
-            T.Controls.Add(new Label() { Text = Label, AutoSize = true, Anchor = AnchorStyles.Left });
-            Control.Dock = DockStyle.Fill;
-            T.Controls.Add(Control);
-            return Control;
         }
 
         public ServerConnection ServerConnection

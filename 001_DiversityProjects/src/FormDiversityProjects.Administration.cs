@@ -22,11 +22,8 @@ namespace DiversityProjects
         {
             string Error = "";
             this.SaveProject(ref Error);
-            List<int> IDs = this.ProjectIDs();
-            List<string> Parameters = new List<string>();
-            object[] Values = new object[IDs.Count];
-            for (int i = 0; i < IDs.Count; i++) { Parameters.Add("@P" + i.ToString()); Values[i] = IDs[i]; }
-            string Where = IDs.Count == 0 ? "1 = 0" : "ProjectID IN (" + string.Join(", ", Parameters) + ")";
+            object[] Values;
+            string Where = "ProjectID IN " + InList(this.ProjectIDs(), out Values);
             return new FormTableEditor(Table, Table, Where + (Condition == null ? "" : " AND " + Condition), Values);
         }
 
@@ -145,11 +142,7 @@ namespace DiversityProjects
         /// </summary>
         internal bool RenameDatabase(string Name, ref string Error)
         {
-            if (!System.Text.RegularExpressions.Regex.IsMatch(Name ?? "", @"^[A-Za-z_][A-Za-z0-9_]*$"))
-            {
-                Error = "Please give a name of letters, digits and underscores, starting with a letter";
-                return false;
-            }
+            if (!ValidDatabaseName(Name, ref Error)) return false;
             this.SaveProject(ref Error);
             ServerConnection Server = Settings.ServerConnection;
             return FormFunctions.SqlExecuteNonQuery(Server.Copy(""), "ALTER DATABASE " + QuoteName(Server.DatabaseName) + " MODIFY NAME = " + QuoteName(Name), ref Error)

@@ -58,13 +58,9 @@ namespace DiversityProjects
                 Selected.Add(QuoteName(C.Trim()));
             }
             string SQL = "SELECT " + (Selected.Count == 0 ? "*" : string.Join(", ", Selected)) + " FROM " + QuoteName(Table);
-            object[] Values = new object[ProjectIDs.Count];
+            object[] Values = new object[0];
             if (T.Columns.ContainsKey("ProjectID"))
-            {
-                List<string> P = new List<string>();
-                for (int i = 0; i < ProjectIDs.Count; i++) { P.Add("@P" + i.ToString()); Values[i] = ProjectIDs[i]; }
-                SQL += P.Count == 0 ? " WHERE 1 = 0" : " WHERE ProjectID IN (" + string.Join(", ", P) + ")";
-            }
+                SQL += " WHERE ProjectID IN " + InList(ProjectIDs, out Values);
             if (!FormFunctions.SqlFillTable(SQL, ref dt, ref Error, Values)) return 0;
             this.WriteDelimited(dt, File);
             return dt.Rows.Count;
@@ -187,6 +183,15 @@ namespace DiversityProjects
         private static readonly string[] ArchiveTables = new string[] { "Project", "ProjectSetting", "ProjectAgent", "ProjectAgentRole", "ProjectLicense",
             "ProjectResource", "ProjectReference", "ProjectDescriptor", "ProjectIdentifier", "ProjectArchive", "ProjectArchiveIdentifier" };
 
+        /// <summary>
+        /// The condition for the rows of a table that belong to the projects of ProjectCondition
+        /// (e.g. "IN (@P0)"); archive identifiers belong to them through their archive
+        /// </summary>
+        private static string ProjectRows(string Table, string ProjectCondition)
+        {
+            return Table == "ProjectArchiveIdentifier" ? "ArchiveID IN (SELECT ArchiveID FROM ProjectArchive WHERE ProjectID " + ProjectCondition + ")" : "ProjectID " + ProjectCondition;
+        }
+
         internal string ArchiveDirectory
         {
             get { return Directory.CreateDirectory(Path.Combine(Settings.ResourcesDirectory, "Archive")).FullName; }
@@ -208,15 +213,13 @@ namespace DiversityProjects
         {
             string Folder = Path.Combine(this.ArchiveDirectory, Settings.ServerConnection.DatabaseName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff"));
             Directory.CreateDirectory(Folder);
+            object[] Values;
+            string In = InList(ProjectIDs, out Values);
             foreach (string T in ArchiveTables)
             {
                 DataTable dt = new DataTable(T);
                 DataSetDiversityProjectsTableAdapters.TableAdapterBase A = new DataSetDiversityProjectsTableAdapters.TableAdapterBase(T, null);
-                List<string> P = new List<string>();
-                object[] Values = new object[ProjectIDs.Count];
-                for (int i = 0; i < ProjectIDs.Count; i++) { P.Add("@P" + i.ToString()); Values[i] = ProjectIDs[i]; }
-                string In = P.Count == 0 ? "(NULL)" : "(" + string.Join(", ", P) + ")";
-                A.Fill(dt, T == "ProjectArchiveIdentifier" ? "ArchiveID IN (SELECT ArchiveID FROM ProjectArchive WHERE ProjectID IN " + In + ")" : "ProjectID IN " + In, Values);
+                A.Fill(dt, ProjectRows(T, "IN " + In), Values);
                 dt.WriteXml(Path.Combine(Folder, T + ".xml"), XmlWriteMode.WriteSchema);
             }
             return Folder;

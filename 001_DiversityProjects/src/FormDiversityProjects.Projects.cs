@@ -23,8 +23,6 @@ namespace DiversityProjects
                 foreach (DataTable T in this.dataSetDiversityProjects.Tables)
                 {
                     T.Clear();
-                    T.PrimaryKey = null;
-                    T.Constraints.Clear();
                     T.Columns.Clear();
                 }
                 foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
@@ -115,6 +113,17 @@ namespace DiversityProjects
                 foreach (TreeNode C in N.Nodes) S.Push(C);
             }
             return IDs;
+        }
+
+        /// <summary>
+        /// "(@P0, @P1, ...)" for the IDs with their values; "(NULL)", which matches no row, when there is none
+        /// </summary>
+        internal static string InList(List<int> IDs, out object[] Values)
+        {
+            Values = new object[IDs.Count];
+            List<string> Parameters = new List<string>();
+            for (int i = 0; i < IDs.Count; i++) { Parameters.Add("@P" + i.ToString()); Values[i] = IDs[i]; }
+            return Parameters.Count == 0 ? "(NULL)" : "(" + string.Join(", ", Parameters) + ")";
         }
 
         private void treeViewProjects_AfterSelect(object sender, TreeViewEventArgs e)
@@ -243,10 +252,10 @@ namespace DiversityProjects
         /// </summary>
         internal bool DeleteProject(int ProjectID, ref string Error)
         {
-            bool OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM ProjectArchiveIdentifier WHERE ArchiveID IN (SELECT ArchiveID FROM ProjectArchive WHERE ProjectID = @P0)", ref Error, ProjectID);
-            foreach (string T in new string[] { "ProjectAgentRole", "ProjectAgent", "ProjectSetting", "ProjectLicense", "ProjectResource", "ProjectReference",
-                "ProjectDescriptor", "ProjectIdentifier", "ProjectArchive" })
-                OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM [" + T + "] WHERE ProjectID = @P0", ref Error, ProjectID) && OK;
+            bool OK = true;
+            // the tables of the project in reverse order of restoring; the project itself (the first) follows below
+            for (int i = ArchiveTables.Length - 1; i > 0; i--)
+                OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM " + QuoteName(ArchiveTables[i]) + " WHERE " + ProjectRows(ArchiveTables[i], "= @P0"), ref Error, ProjectID) && OK;
             string Parent = FormFunctions.SqlExecuteScalar("SELECT ProjectParentID FROM Project WHERE ProjectID = @P0", ref Error, ProjectID);
             OK = FormFunctions.SqlExecuteNonQuery("UPDATE Project SET ProjectParentID = @P0 WHERE ProjectParentID = @P1", ref Error, Parent.Length == 0 ? null : Parent, ProjectID) && OK;
             OK = FormFunctions.SqlExecuteNonQuery("DELETE FROM Project WHERE ProjectID = @P0", ref Error, ProjectID) && OK;

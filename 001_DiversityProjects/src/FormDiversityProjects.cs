@@ -139,11 +139,7 @@ namespace DiversityProjects
         /// </summary>
         internal bool CreateDatabase(string Name, ref string Report)
         {
-            if (Name == null || !Regex.IsMatch(Name, @"^[A-Za-z_][A-Za-z0-9_]*$"))
-            {
-                Report = "Please give a name of letters, digits and underscores, starting with a letter";
-                return false;
-            }
+            if (!ValidDatabaseName(Name, ref Report)) return false;
             ServerConnection Server = (Settings.ServerConnection ?? this.SavedConnection()).Copy(Name);
             string Error = "";
             if (!FormFunctions.SqlExecuteNonQuery(Server.Copy(""), "CREATE DATABASE [" + Name + "]", ref Error))
@@ -156,6 +152,16 @@ namespace DiversityProjects
             if (OK && this.Connect(Server, ref Error))
                 Report += "Connected to " + Server.DisplayText;
             return OK && Error.Length == 0;
+        }
+
+        /// <summary>
+        /// A database name of letters, digits and underscores, starting with a letter
+        /// </summary>
+        internal static bool ValidDatabaseName(string Name, ref string Message)
+        {
+            if (Name != null && Regex.IsMatch(Name, @"^[A-Za-z_][A-Za-z0-9_]*$")) return true;
+            Message = "Please give a name of letters, digits and underscores, starting with a letter";
+            return false;
         }
 
         #endregion

@@ -21,21 +21,40 @@ namespace DiversityProjects
             this.comboBoxValue.Items.AddRange(List);
             this.comboBoxValue.SelectedItem = Value;
             if (this.comboBoxValue.SelectedIndex < 0 && List.Length > 0) this.comboBoxValue.SelectedIndex = 0;
+            AddOKCancel(this);
+            this.Controls.Add(this.comboBoxValue);
+            this.Controls.Add(this.textBoxValue);
+            this.Controls.Add(this.labelText);
+            this.ActiveControl = List.Length > 0 ? (Control)this.comboBoxValue : this.textBoxValue;
+            this.ClientSize = new System.Drawing.Size(380, 100);
+            this.Padding = new Padding(6);
+        }
+
+        /// <summary>
+        /// OK and Cancel at the bottom of a dialog, centered on its owner
+        /// </summary>
+        internal static void AddOKCancel(Form Dialog)
+        {
             Button OK = new Button() { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
             Button Cancel = new Button() { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
             Panel Buttons = new Panel() { Dock = DockStyle.Bottom, Height = 28 };
             Buttons.Controls.Add(OK);
             Buttons.Controls.Add(Cancel);
-            this.Controls.Add(Buttons);
-            this.Controls.Add(this.comboBoxValue);
-            this.Controls.Add(this.textBoxValue);
-            this.Controls.Add(this.labelText);
-            this.ActiveControl = List.Length > 0 ? (Control)this.comboBoxValue : this.textBoxValue;
-            this.AcceptButton = OK;
-            this.CancelButton = Cancel;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.ClientSize = new System.Drawing.Size(380, 100);
-            this.Padding = new Padding(6);
+            Dialog.Controls.Add(Buttons);
+            Dialog.AcceptButton = OK;
+            Dialog.CancelButton = Cancel;
+            Dialog.StartPosition = FormStartPosition.CenterParent;
+        }
+
+        /// <summary>
+        /// A control in a new row of the table, behind its label
+        /// </summary>
+        internal static C Row<C>(TableLayoutPanel T, string Label, C Control) where C : Control
+        {
+            T.Controls.Add(new Label() { Text = Label, AutoSize = true, Anchor = AnchorStyles.Left });
+            Control.Dock = DockStyle.Fill;
+            T.Controls.Add(Control);
+            return Control;
         }
 
         public string Value

@@ -84,8 +84,7 @@ namespace DiversityWorkbench
         public static string SqlExecuteScalar(string SQL, bool ShowMessage)
         {
             string Error = "";
-            string Result = SqlExecuteScalar(SQL, ref Error, ShowMessage, true);
-            return Result;
+            return SqlExecuteScalar(SQL, ref Error, ShowMessage, true);
         }
 
         public static string SqlExecuteScalar(string SQL, ref string Error, params object[] Values)
@@ -97,25 +96,15 @@ namespace DiversityWorkbench
         /// <param name="WriteErrorLog">whether a failure is written to the error log</param>
         public static string SqlExecuteScalar(string SQL, ref string Error, bool ShowMessage, bool WriteErrorLog)
         {
-            try
-            {
-                using (DbConnection C = Connection(Settings.ServerConnection))
-                using (DbCommand Cmd = Command(C, SQL))
-                {
-                    object O = Cmd.ExecuteScalar();
-                    return O == null || O == DBNull.Value ? "" : O.ToString();
-                }
-            }
-            catch (Exception ex)
-            {
-                if (WriteErrorLog) ExceptionHandling.WriteToErrorLogFile(ex, SQL);
-                if (ShowMessage) MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Error += ex.Message;
-                return "";
-            }
+            return SqlExecuteScalar(Settings.ServerConnection, SQL, ref Error, ShowMessage, WriteErrorLog, new object[0]);
         }
 
         public static string SqlExecuteScalar(ServerConnection Server, string SQL, ref string Error, params object[] Values)
+        {
+            return SqlExecuteScalar(Server, SQL, ref Error, false, true, Values);
+        }
+
+        private static string SqlExecuteScalar(ServerConnection Server, string SQL, ref string Error, bool ShowMessage, bool WriteErrorLog, object[] Values)
         {
             try
             {
@@ -128,7 +117,8 @@ namespace DiversityWorkbench
             }
             catch (Exception ex)
             {
-                ExceptionHandling.WriteToErrorLogFile(ex, SQL);
+                if (WriteErrorLog) ExceptionHandling.WriteToErrorLogFile(ex, SQL);
+                if (ShowMessage) MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Error += ex.Message;
                 return "";
             }

@@ -28,20 +28,20 @@ namespace DiversityProjects.GFBio
             T.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             T.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             foreach (string S in new string[] { "User", "LicenseHolder", "LicenseHolderURI", "IPR", "IPRURI", "Submitter", "SubmitterURI", "Publisher", "PublisherURI" })
-                this._Settings[S] = this.Row(T, S + ":", new TextBox() { Text = (string)SettingsGFBio.Default[S] });
-            this.comboBoxNameGeneration = this.Row(T, "Project name:", new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList });
+                this._Settings[S] = FormGetString.Row(T, S + ":", new TextBox() { Text = (string)SettingsGFBio.Default[S] });
+            this.comboBoxNameGeneration = FormGetString.Row(T, "Project name:", new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList });
             this.comboBoxNameGeneration.Items.AddRange(new object[] { "Title", "Ticket key", "Ticket key and title" });
             this.comboBoxNameGeneration.SelectedIndex = Math.Max(0, Math.Min(2, SettingsGFBio.Default.ProjectNameGeneration));
-            this.textBoxFile = this.Row(T, "Submission file:", new TextBox());
-            Button Browse = this.Row(T, "", new Button() { Text = "Choose file ..." });
+            this.textBoxFile = FormGetString.Row(T, "Submission file:", new TextBox());
+            Button Browse = FormGetString.Row(T, "", new Button() { Text = "Choose file ..." });
             Browse.Click += delegate
             {
                 OpenFileDialog f = new OpenFileDialog() { Filter = "JSON|*.json|All files|*.*" };
                 if (f.ShowDialog(this) == DialogResult.OK) this.textBoxFile.Text = f.FileName;
             };
-            this.comboBoxAgentsDatabase = this.Row(T, "DiversityAgents:", new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList });
+            this.comboBoxAgentsDatabase = FormGetString.Row(T, "DiversityAgents:", new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList });
             foreach (string D in WorkbenchUnit.GlobalWorkbenchUnitList()["DiversityAgents"].ServerConnectionList(false).Keys) this.comboBoxAgentsDatabase.Items.Add(D);
-            this.comboBoxAgentsProject = this.Row(T, "Project of new agents:", new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList });
+            this.comboBoxAgentsProject = FormGetString.Row(T, "Project of new agents:", new ComboBox() { DropDownStyle = ComboBoxStyle.DropDownList });
             this.comboBoxAgentsDatabase.SelectedIndexChanged += delegate
             {
                 DataTable dt = new DataTable();
@@ -56,14 +56,6 @@ namespace DiversityProjects.GFBio
             Import.Click += new EventHandler(this.buttonImport_Click);
             this.Controls.Add(T);
             this.Controls.Add(Import);
-        }
-
-        private C Row<C>(TableLayoutPanel T, string Label, C Control) where C : Control
-        {
-            T.Controls.Add(new Label() { Text = Label, AutoSize = true, Anchor = AnchorStyles.Left });
-            Control.Dock = DockStyle.Fill;
-            T.Controls.Add(Control);
-            return Control;
         }
 
         private ServerConnection AgentsDatabase

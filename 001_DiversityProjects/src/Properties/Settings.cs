@@ -2,7 +2,7 @@ namespace DiversityProjects.Properties {
     
     
     /// <summary>
-    /// The web addresses the program opens and the feedback store; App.config may point them elsewhere
+    /// The web addresses the program opens and the database of the feedback store; App.config may point them elsewhere
     /// </summary>
     internal sealed partial class Settings {
         
@@ -29,13 +29,6 @@ namespace DiversityProjects.Properties {
                 return ((string)(this["InformationModelAddress"]));
             }
         }
-    }
-}
-
-namespace DiversityProjects.Properties {
-    
-    
-    internal sealed partial class Settings {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("DiversityWorkbenchFeedback")]

@@ -201,14 +201,14 @@ namespace DiversityWorkbench.Maintenance.Synchronize
                             int TermID;
                             string URI = R[2].ToString();
                             if (!URI.StartsWith(BaseURL) || !int.TryParse(URI.Substring(BaseURL.Length), out TermID) || !Terms.ContainsKey(TermID)) continue;
-                            string Now = this.Compared(Terms[TermID], Terms);
+                            string Now = this.Compared(Terms[TermID]);
                             if (Now != Text) this.AddResult(R, Text, Now, URI);
                         }
                         else
                         {
                             foreach (KeyValuePair<int, DataRow> T in Terms)
                             {
-                                if (this.Compared(T.Value, Terms) == Text)
+                                if (this.Compared(T.Value) == Text)
                                 {
                                     this.AddResult(R, Text, T.Value["DisplayText"].ToString(), BaseURL + T.Key.ToString());
                                     break;
@@ -276,7 +276,7 @@ namespace DiversityWorkbench.Maintenance.Synchronize
         /// What the row's text is compared with: the display text or external ID of the term, or its
         /// hierarchy path
         /// </summary>
-        private string Compared(DataRow Term, Dictionary<int, DataRow> Terms)
+        private string Compared(DataRow Term)
         {
             if (this._Hierarchy == Hierarchy.None)
                 return (!this._Linked && this._SynchronizeViaExternalID ? Term["ExternalID"] : Term["DisplayText"]).ToString();
