@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DiversityProjects.Tests
@@ -31,6 +32,30 @@ namespace DiversityProjects.Tests
             System.IO.File.WriteAllText(File, "ProjectID\tDisplayText\r\nnot a number\tx\r\n");
             Assert.Equal(0, this._Db.Form.ImportFile(File, "ProjectResource", ref Report));
             Assert.StartsWith("0 rows imported, 1 errors", Report);
+        }
+
+        [Fact]
+        public void ArchiveChosenFromTheListIsDeletedWhenDeleteIsChosen()
+        {
+            string Error = "";
+            this._Db.Form.InsertProject("Archived to delete", null, ref Error);
+            string Folder = this._Db.Form.CreateArchive(this._Db.Form.ProjectIDs(), ref Error);
+            // the program's dialogs get the choices a user makes
+            Queue<string> Choices = new Queue<string>(new string[] { Path.GetFileName(Folder), "Delete" });
+            Timer T = new Timer() { Interval = 200 };
+            T.Tick += delegate
+            {
+                foreach (Form F in new System.Collections.ArrayList(Application.OpenForms))
+                    if (F is FormGetString && F.Visible && Choices.Count > 0)
+                    {
+                        DatabaseFixture.Field<ComboBox>(F, "comboBoxValue").SelectedItem = Choices.Dequeue();
+                        ((Button)F.AcceptButton).PerformClick();
+                    }
+            };
+            T.Start();
+            DatabaseFixture.CloseMessages(delegate { DatabaseFixture.Call(this._Db.Form, "administrateArchivesToolStripMenuItem_Click", null, null); });
+            T.Stop();
+            Assert.False(Directory.Exists(Folder));
         }
 
         [Fact]

@@ -59,7 +59,7 @@ namespace DiversityProjects
 
         public string Value
         {
-            get { return this.comboBoxValue.Visible ? (this.comboBoxValue.SelectedItem ?? "").ToString() : this.textBoxValue.Text; }
+            get { return this.comboBoxValue.Items.Count > 0 ? (this.comboBoxValue.SelectedItem ?? "").ToString() : this.textBoxValue.Text; }
         }
 
         /// <summary>
