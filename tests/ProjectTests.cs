@@ -54,6 +54,50 @@ namespace DiversityProjects.Tests
         }
 
         [Fact]
+        public void DescriptorAndIDTabsKeepTheirTextColumnsWhenAProjectIsChosen()
+        {
+            string Error = "";
+            this._Db.Form.Show();
+            DatabaseFixture.Field<TabControl>(this._Db.Form, "tabControlSettingsAgentsResources").SelectedTab = DatabaseFixture.Field<TabPage>(this._Db.Form, "tabPageDescriptor");
+            Application.DoEvents();
+            int First = this._Db.Form.InsertProject("Bog mosses", null, ref Error);
+            this._Db.Execute("INSERT INTO ProjectDescriptor (ProjectID, Language, ElementID, Content) VALUES (@P0, 'en', 2, 'Bog mosses')", First);
+            this._Db.Form.InsertProject("Fen mosses", null, ref Error);
+            this.Choose(First);
+            DataGridView Descriptor = DatabaseFixture.Field<DataGridView>(this._Db.Form, "dataGridViewDescriptor");
+            Assert.True(Descriptor.Columns.Contains("Content") && Descriptor.Columns.Contains("ContentURI"));
+            // the element is shown by its text, and the text chosen is stored as its ID
+            DataGridViewCell Element = Descriptor.Rows[0].Cells["ElementID"];
+            Assert.Equal("Title", Element.FormattedValue);
+            Assert.Equal(1, Element.ParseFormattedValue("Keyword", Element.InheritedStyle, null, null));
+            Assert.True(DatabaseFixture.Field<DataGridView>(this._Db.Form, "dataGridViewID").Columns.Contains("Identifier"));
+            this._Db.Form.Hide();
+        }
+
+        [Fact]
+        public void RoleAndArchiveIdentifierAddedUnderNewParentsGetTheirSavedKeys()
+        {
+            FormDiversityProjects F = this._Db.Form;
+            string Error = "";
+            int ID = F.InsertProject("Moss survey Bavaria", null, ref Error);
+            DataSet D = DatabaseFixture.Field<DataSet>(F, "dataSetDiversityProjects");
+            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectAgentBindingSource"));
+            D.Tables["ProjectAgent"].Rows[0]["AgentName"] = "Miller, Anna";
+            DatabaseFixture.Call(F, "projectAgentBindingSource_CurrentChanged", null, null);
+            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectAgentRoleBindingSource"));
+            D.Tables["ProjectAgentRole"].Rows[0]["AgentRole"] = "Author";
+            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectArchiveBindingSource"));
+            DatabaseFixture.Call(F, "projectArchiveBindingSource_CurrentChanged", null, null);
+            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectArchiveIdentifierBindingSource"));
+            D.Tables["ProjectArchiveIdentifier"].Rows[0]["Identifier"] = "doi:10.5555/2";
+            Assert.True(F.SaveProject(ref Error), Error);
+            Assert.Equal(this._Db.Scalar("SELECT ProjectAgentID FROM ProjectAgent WHERE ProjectID = @P0", ID),
+                this._Db.Scalar("SELECT ProjectAgentID FROM ProjectAgentRole WHERE ProjectID = @P0", ID));
+            Assert.Equal(this._Db.Scalar("SELECT ArchiveID FROM ProjectArchive WHERE ProjectID = @P0", ID),
+                this._Db.Scalar("SELECT ArchiveID FROM ProjectArchiveIdentifier WHERE Identifier = 'doi:10.5555/2'"));
+        }
+
+        [Fact]
         public void ProjectWithoutNameIsRefused()
         {
             string Error = "";

@@ -125,7 +125,14 @@ namespace DiversityProjects.DataSetDiversityProjectsTableAdapters
                         if (Identity != null)
                         {
                             object ID = FormFunctions.Command(C, SQL + "; SELECT SCOPE_IDENTITY()", Values.ToArray()).ExecuteScalar();
+                            object Temporary = R[Identity];
                             R[Identity] = Convert.ChangeType(ID, Identity.DataType);
+                            // the rows added under the new row (its roles, its archive identifiers) get the key the database gave it
+                            if (dataTable.DataSet != null)
+                                foreach (DataTable Child in dataTable.DataSet.Tables)
+                                    if (Child != dataTable && Child.Columns.Contains(Identity.ColumnName))
+                                        foreach (DataRow Row in Child.Select("[" + Identity.ColumnName + "] = " + Temporary.ToString()))
+                                            Row[Identity.ColumnName] = R[Identity];
                             Count++;
                             continue;
                         }

@@ -46,9 +46,8 @@ namespace DiversityProjects
 
         private void ComboColumn(DataGridView Grid, string Column, BindingSource Source, string Display, string Value)
         {
-            Grid.AutoGenerateColumns = false;
             if (!Grid.Columns.Contains(Column)) return;
-            DataGridViewComboBoxColumn C = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn C = new DataGridViewComboBoxColumn() { CellTemplate = new ComboCell() };
             C.Name = C.DataPropertyName = Column;
             C.HeaderText = Column;
             C.DataSource = Source;
@@ -57,6 +56,31 @@ namespace DiversityProjects
             int i = Grid.Columns[Column].Index;
             Grid.Columns.RemoveAt(i);
             Grid.Columns.Insert(i, C);
+        }
+
+        /// <summary>
+        /// A combo box cell that shows the display text of its value and takes the value of the text
+        /// chosen (Mono's cell shows and parses the text itself)
+        /// </summary>
+        private class ComboCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter,
+                System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                return this.Find(this.ValueMember, value, this.DisplayMember) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                return this.Find(this.DisplayMember, formattedValue, this.ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            private object Find(string Member, object Value, string Result)
+            {
+                foreach (DataRowView R in (BindingSource)this.DataSource)
+                    if (R[Member].Equals(Value)) return R[Result];
+                return null;
+            }
         }
 
         #endregion
