@@ -8,12 +8,13 @@ using Xunit;
 namespace DiversityProjects.Tests
 {
     [Collection("Database")]
-    public class GFBioTests
+    public class GFBioTests : IDisposable
     {
         private readonly DatabaseFixture _Db;
         private readonly ServerConnection _Agents;
         private readonly int _AgentsProjectID = new Random().Next(1, 1000000000);
         private readonly string _Suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly bool _BaseURLAdded;
 
         public GFBioTests(DatabaseFixture Db)
         {
@@ -22,8 +23,8 @@ namespace DiversityProjects.Tests
             this._Agents = new List<ServerConnection>(WorkbenchUnit.GlobalWorkbenchUnitList()["DiversityAgents"].ServerConnectionList(false).Values)[0];
             string Error = "";
             FormFunctions.SqlExecuteNonQuery(this._Agents, "INSERT INTO ProjectProxy (ProjectID, Project) VALUES (@P0, 'GFBio agents')", ref Error, this._AgentsProjectID);
-            if (FormFunctions.SqlExecuteScalar(this._Agents, "SELECT COUNT(*) FROM DatabaseInfo", ref Error) == "0")
-                FormFunctions.SqlExecuteNonQuery(this._Agents, "INSERT INTO DatabaseInfo (BaseURL) VALUES ('https://agents.test/')", ref Error);
+            this._BaseURLAdded = FormFunctions.SqlExecuteScalar(this._Agents, "SELECT COUNT(*) FROM DatabaseInfo", ref Error) == "0"
+                && FormFunctions.SqlExecuteNonQuery(this._Agents, "INSERT INTO DatabaseInfo (BaseURL) VALUES ('https://agents.test/')", ref Error);
             SettingsGFBio.Default.LicenseHolder = "Museum";
             SettingsGFBio.Default.LicenseHolderURI = "https://agents.test/1";
             SettingsGFBio.Default.IPR = "Museum";
@@ -31,6 +32,17 @@ namespace DiversityProjects.Tests
             SettingsGFBio.Default.Submitter = "";
             SettingsGFBio.Default.Publisher = "";
             SettingsGFBio.Default.ProjectNameGeneration = 2;
+        }
+
+        /// <summary>
+        /// The agents database is left as the test found it: its project, the agents merged into it and the stable identifier base
+        /// </summary>
+        public void Dispose()
+        {
+            string Error = "", Agents = "(SELECT AgentID FROM AgentProject WHERE ProjectID = @P0)";
+            FormFunctions.SqlExecuteNonQuery(this._Agents, "DELETE FROM AgentContactInformation WHERE AgentID IN " + Agents + "; DELETE FROM Agent WHERE AgentID IN " + Agents +
+                "; DELETE FROM AgentProject WHERE ProjectID = @P0; DELETE FROM ProjectProxy WHERE ProjectID = @P0" +
+                (this._BaseURLAdded ? "; DELETE FROM DatabaseInfo WHERE BaseURL = 'https://agents.test/'" : ""), ref Error, this._AgentsProjectID);
         }
 
         private string Ticket()

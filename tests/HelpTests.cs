@@ -26,12 +26,20 @@ namespace DiversityProjects.Tests
             Assert.False(this._Db.Form.SendFeedback(Subject, " ", ref Error));
             Assert.Equal("Please write a feedback", Error);
             Error = "";
-            Assert.True(this._Db.Form.SendFeedback(Subject, "The tree is fine", ref Error), Error);
-            System.Data.DataRow[] Mine = this._Db.Form.FeedbackHistory().Select("Subject = '" + Subject + "'");
-            Assert.Single(Mine);
-            Assert.Equal("DiversityProjects", Mine[0]["Program"]);
-            Assert.True(this._Db.Form.EditFeedback((int)Mine[0]["FeedbackID"], "The tree is very fine", "Thanks", ref Error), Error);
-            Assert.Equal("Thanks", this._Db.Form.FeedbackHistory().Select("Subject = '" + Subject + "'")[0]["Answer"]);
+            try
+            {
+                Assert.True(this._Db.Form.SendFeedback(Subject, "The tree is fine", ref Error), Error);
+                System.Data.DataRow[] Mine = this._Db.Form.FeedbackHistory().Select("Subject = '" + Subject + "'");
+                Assert.Single(Mine);
+                Assert.Equal("DiversityProjects", Mine[0]["Program"]);
+                Assert.True(this._Db.Form.EditFeedback((int)Mine[0]["FeedbackID"], "The tree is very fine", "Thanks", ref Error), Error);
+                Assert.Equal("Thanks", this._Db.Form.FeedbackHistory().Select("Subject = '" + Subject + "'")[0]["Answer"]);
+            }
+            finally
+            {
+                // the feedback store is left as the test found it
+                FormFunctions.SqlExecuteNonQuery(this._Db.Form.FeedbackDatabase, "DELETE FROM Feedback WHERE Subject = @P0", ref Error, Subject);
+            }
         }
 
         [Fact]

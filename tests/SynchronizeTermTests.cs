@@ -8,12 +8,13 @@ using Xunit;
 namespace DiversityProjects.Tests
 {
     [Collection("Database")]
-    public class SynchronizeTermTests
+    public class SynchronizeTermTests : IDisposable
     {
         private readonly DatabaseFixture _Db;
         private readonly ServerConnection _Terms;
         private readonly string _Suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
         private int _TerminologyID, _RosaID, _ProjectID;
+        private bool _BaseURLAdded;
 
         public SynchronizeTermTests(DatabaseFixture Db)
         {
@@ -21,14 +22,24 @@ namespace DiversityProjects.Tests
             WorkbenchUnit.GlobalWorkbenchUnitList()["DiversityScientificTerms"].Databases = new List<string>() { "DiversityScientificTerms" };
             this._Terms = new List<ServerConnection>(WorkbenchUnit.GlobalWorkbenchUnitList()["DiversityScientificTerms"].ServerConnectionList(false).Values)[0];
             string Error = "";
-            if (FormFunctions.SqlExecuteScalar(this._Terms, "SELECT COUNT(*) FROM DatabaseInfo", ref Error) == "0")
-                FormFunctions.SqlExecuteNonQuery(this._Terms, "INSERT INTO DatabaseInfo (BaseURL) VALUES ('https://terms.test/')", ref Error);
+            this._BaseURLAdded = FormFunctions.SqlExecuteScalar(this._Terms, "SELECT COUNT(*) FROM DatabaseInfo", ref Error) == "0"
+                && FormFunctions.SqlExecuteNonQuery(this._Terms, "INSERT INTO DatabaseInfo (BaseURL) VALUES ('https://terms.test/')", ref Error);
             this._TerminologyID = int.Parse(FormFunctions.SqlExecuteScalar(this._Terms, "INSERT INTO Terminology (DisplayText) VALUES (@P0); SELECT SCOPE_IDENTITY()", ref Error, "Plants " + this._Suffix));
             int Plants = int.Parse(FormFunctions.SqlExecuteScalar(this._Terms, "INSERT INTO Term (TerminologyID, DisplayText, LanguageCode) VALUES (@P0, 'Plants', 'en'); SELECT SCOPE_IDENTITY()", ref Error, this._TerminologyID));
             this._RosaID = int.Parse(FormFunctions.SqlExecuteScalar(this._Terms, "INSERT INTO Term (TerminologyID, BroaderTermID, DisplayText, LanguageCode) VALUES (@P0, @P1, 'Rosa', 'en'); SELECT SCOPE_IDENTITY()", ref Error, this._TerminologyID, Plants));
             this._ProjectID = this._Db.Form.InsertProject("Roses " + this._Suffix, null, ref Error);
             this._Db.Execute("INSERT INTO ProjectDescriptor (ProjectID, Language, ElementID, Content) VALUES (@P0, 'en', 1, 'Rosa')", this._ProjectID);
             this._Db.Execute("INSERT INTO ProjectDescriptor (ProjectID, Language, ElementID, Content) VALUES (@P0, 'en', 1, 'Plants -> Rosa')", this._ProjectID);
+        }
+
+        /// <summary>
+        /// The terms database is left as the test found it
+        /// </summary>
+        public void Dispose()
+        {
+            string Error = "";
+            FormFunctions.SqlExecuteNonQuery(this._Terms, "DELETE FROM Term WHERE TerminologyID = @P0; DELETE FROM Terminology WHERE TerminologyID = @P0" +
+                (this._BaseURLAdded ? "; DELETE FROM DatabaseInfo WHERE BaseURL = 'https://terms.test/'" : ""), ref Error, this._TerminologyID);
         }
 
         /// <summary>
