@@ -79,22 +79,36 @@ namespace DiversityProjects.Tests
         {
             FormDiversityProjects F = this._Db.Form;
             string Error = "";
+            int Other = F.InsertProject("Moss survey Tyrol", null, ref Error);
             int ID = F.InsertProject("Moss survey Bavaria", null, ref Error);
             DataSet D = DatabaseFixture.Field<DataSet>(F, "dataSetDiversityProjects");
-            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectAgentBindingSource"));
-            D.Tables["ProjectAgent"].Rows[0]["AgentName"] = "Miller, Anna";
-            DatabaseFixture.Call(F, "projectAgentBindingSource_CurrentChanged", null, null);
-            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectAgentRoleBindingSource"));
+            // the project has no agent and no archive: the first ones are added with the tabs' own buttons
+            F.Show();
+            DatabaseFixture.Field<TabControl>(F, "tabControlSettingsAgentsResources").SelectedTab = DatabaseFixture.Field<TabPage>(F, "tabPageAgents");
+            this.Add("toolStripAgents");
+            // the name is still being typed when the role is added
+            DataGridView Agents = DatabaseFixture.Field<DataGridView>(F, "dataGridViewAgents");
+            Agents.CurrentCell = Agents.Rows[0].Cells["AgentName"];
+            Agents.BeginEdit(false);
+            Agents.EditingControl.Text = "Miller, Anna";
+            this.Add("toolStripRoles");
             D.Tables["ProjectAgentRole"].Rows[0]["AgentRole"] = "Author";
-            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectArchiveBindingSource"));
-            DatabaseFixture.Call(F, "projectArchiveBindingSource_CurrentChanged", null, null);
-            DatabaseFixture.Call(F, "AddRow", DatabaseFixture.Field<BindingSource>(F, "projectArchiveIdentifierBindingSource"));
+            this.Add("toolStripArchive");
+            this.Add("toolStripArchiveIdentier");
             D.Tables["ProjectArchiveIdentifier"].Rows[0]["Identifier"] = "doi:10.5555/2";
-            Assert.True(F.SaveProject(ref Error), Error);
+            Assert.Single(DatabaseFixture.Field<BindingSource>(F, "projectAgentRoleBindingSource"));
+            Assert.Single(DatabaseFixture.Field<BindingSource>(F, "projectArchiveIdentifierBindingSource"));
+            Assert.Equal("", DatabaseFixture.CloseMessages(delegate { this.Choose(Other); }));
             Assert.Equal(this._Db.Scalar("SELECT ProjectAgentID FROM ProjectAgent WHERE ProjectID = @P0", ID),
-                this._Db.Scalar("SELECT ProjectAgentID FROM ProjectAgentRole WHERE ProjectID = @P0", ID));
+                this._Db.Scalar("SELECT ProjectAgentID FROM ProjectAgentRole WHERE ProjectID = @P0 AND AgentName = 'Miller, Anna'", ID));
             Assert.Equal(this._Db.Scalar("SELECT ArchiveID FROM ProjectArchive WHERE ProjectID = @P0", ID),
                 this._Db.Scalar("SELECT ArchiveID FROM ProjectArchiveIdentifier WHERE Identifier = 'doi:10.5555/2'"));
+            F.Hide();
+        }
+
+        private void Add(string ToolStrip)
+        {
+            DatabaseFixture.Field<ToolStrip>(this._Db.Form, ToolStrip).Items["toolStripButtonAdd"].PerformClick();
         }
 
         [Fact]

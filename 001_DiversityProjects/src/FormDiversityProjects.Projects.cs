@@ -297,6 +297,10 @@ namespace DiversityProjects
         private void AddRow(BindingSource Source)
         {
             if (this._ProjectID < 0) return;
+            // a new role or identifier takes the current agent (as typed so far) or archive, also the first one of a project
+            this.dataGridViewAgents.EndEdit();
+            this.projectAgentBindingSource_CurrentChanged(null, null);
+            this.projectArchiveBindingSource_CurrentChanged(null, null);
             DataTable T = this.dataSetDiversityProjects.Tables[Source.DataMember];
             T.Rows.Add(T.NewRow());
             Source.Position = Source.Count - 1;
