@@ -94,5 +94,18 @@ namespace DiversityProjects.Tests
             Assert.Equal(this._Db.Scalar("SELECT AgentURI FROM ProjectAgent WHERE ProjectID = @P0 AND AgentSequence = 1", ID),
                 this._Db.Scalar("SELECT AgentURI FROM ProjectAgent WHERE ProjectID = @P0 AND AgentSequence = 1", Again));
         }
+
+        [Fact]
+        public void AnExistingValueOfAKeyColumnLeavesTheProjectsOtherRowsAlone()
+        {
+            this._Db.Execute("INSERT INTO Project (Project) VALUES (@P0)", "Keys " + this._Suffix);
+            int ID = int.Parse(this._Db.Scalar("SELECT ProjectID FROM Project WHERE Project = @P0", "Keys " + this._Suffix));
+            this._Db.Execute("INSERT INTO ProjectIdentifier (ProjectID, Identifier) VALUES (@P0, 'A-1'); INSERT INTO ProjectIdentifier (ProjectID, Identifier) VALUES (@P0, 'B-2')", ID);
+            string Error = "";
+            Project P = new Project(ID, new List<GFBioValue>() { new GFBioValue() { Table = "ProjectIdentifier", Column = "Identifier", Value = "B-2" } });
+            Assert.True(P.ImportData(ref Error), Error);
+            Assert.Equal("1", this._Db.Scalar("SELECT COUNT(*) FROM ProjectIdentifier WHERE ProjectID = @P0 AND Identifier = 'A-1'", ID));
+            Assert.Equal("2", this._Db.Scalar("SELECT COUNT(*) FROM ProjectIdentifier WHERE ProjectID = @P0", ID));
+        }
     }
 }

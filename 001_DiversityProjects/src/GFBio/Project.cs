@@ -259,6 +259,8 @@ namespace DiversityProjects.GFBio
                     string AgentURI = "";
                     string AgentName = "";
                     OK = DiversityWorkbench.Agent.MergeAgent( ref AgentURI, ref AgentName, this._SCAgents, Values, MostImportant, (int)this._AgentsProjectID);
+                    // a failed merge is kept in Error, as a later agent sets OK again
+                    if (!OK) Error += "\r\nThe agent " + V.Value.GivenName + " " + V.Value.InheritedName + " could not be merged into the agents database\r\n";
                     if (OK)
                     {
                         // Single quotes are doubled for the SQL literals, and null becomes empty
@@ -417,7 +419,9 @@ namespace DiversityProjects.GFBio
             {
                 foreach( GFBioValue V in Values)
                 {
-                    bool ok = Project.IdentifierTypeAvailable(V, ref Error, ref Message);
+                    // each value gets its own error text, so an error is shown once, by the check of its value
+                    string ErrorValue = "";
+                    bool ok = Project.IdentifierTypeAvailable(V, ref ErrorValue, ref Message);
                     if (!ok) OK = ok;
                 }
                 if (Message.Length > 0)
@@ -538,8 +542,10 @@ namespace DiversityProjects.GFBio
 					}
 					else if (RowsAvalaible == "1")
 					{
+						// a key column is restricted to its value like the count, so the other rows of the project stay
 						SQL = "UPDATE " + QuoteName(Table) + " SET " + QuoteName(Column) + " = '" + Value.Replace("'", "''")
-							+ "' WHERE ProjectID = " + this._ProjectID.ToString();
+							+ "' WHERE ProjectID = " + this._ProjectID.ToString()
+							+ (TTT.PrimaryKeyColumnList.Contains(Column) ? " AND " + QuoteName(Column) + " = '" + Value.Replace("'", "''") + "'" : "");
 					}
 				}
 				FormFunctions.SqlExecuteNonQuery(SQL, ref Error);
@@ -602,7 +608,8 @@ namespace DiversityProjects.GFBio
                 {
                     SQL = "UPDATE " + QuoteName(Table) + " SET " + QuoteName(Column) + " = '" + Value.Replace("'", "''")
                         + "' WHERE ProjectID = " + this._ProjectID.ToString()
-                        + " AND " + QuoteName(KeyColumn) + " = '" + KeyValue.Replace("'", "''") + "'";
+                        + " AND " + QuoteName(KeyColumn) + " = '" + KeyValue.Replace("'", "''") + "'"
+                        + (TTT.PrimaryKeyColumnList.Contains(Column) ? " AND " + QuoteName(Column) + " = '" + Value.Replace("'", "''") + "'" : "");
                 }
                 FormFunctions.SqlExecuteNonQuery(SQL, ref Error);
             }
