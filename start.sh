@@ -9,5 +9,5 @@ dpkg -s $PACKAGES >/dev/null 2>&1 || { apt-get update -qq && DEBIAN_FRONTEND=non
 stubs/SqlServer/start-mariadb.sh
 dotnet build DiversityProjects.slnx -v quiet -nologo
 export PATH="$PWD/stubs:$PATH"
-cd 001_DiversityProjects/bin/Debug/net48
+cd DiversityProjects/bin/Debug/net48
 if [ -n "$DISPLAY" ]; then exec mono DiversityProjects.exe; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono DiversityProjects.exe; fi
