@@ -6,7 +6,7 @@ namespace DiversityProjects
 {
     partial class FormDiversityProjects
     {
-        private void InitializeComponentPart5()
+        private void InitializeComponentMenuAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDiversityProjects));
             this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {

@@ -3,8 +3,9 @@ using System.Windows.Forms;
 namespace DiversityProjects
 {
     /// <summary>
-    /// The fields of the main window and the first part of its layout; InitializeComponentPart5
-    /// (FormDiversityProjects.Designer.cs) completes the menu and resumes the layout.
+    /// The fields of the main window and the first part of its layout;
+    /// InitializeComponentMenuAndForm (FormDiversityProjects.Designer.cs) completes the menu and
+    /// resumes the layout.
     /// </summary>
     partial class FormDiversityProjects
     {
@@ -248,9 +249,9 @@ namespace DiversityProjects
             this.tabPageDiversityScientificTerms.Text = "DiversityScientificTerms";
             this.tabPageDiversityTaxonNames.Text = "DiversityTaxonNames";
             // 
-            // the menu
+            // the menu and the form
             // 
-            this.InitializeComponentPart5();
+            this.InitializeComponentMenuAndForm();
         }
 
         /// <summary>
