@@ -48,7 +48,7 @@ namespace DiversityProjects.Tests
         private UserControlSynchronizeTerm Control(FormMaintenance F, int Tab)
         {
             F.Show();
-            UserControlSynchronizeTerm C = F.Controls2[Tab];
+            UserControlSynchronizeTerm C = F.SynchronizeTermControls[Tab];
             ComboBox Database = DatabaseFixture.Field<ComboBox>(C, "comboBoxDatabase");
             Database.SelectedItem = this._Terms.DisplayText;
             DatabaseFixture.Field<ComboBox>(C, "comboBoxTerminology").SelectedValue = this._TerminologyID;

@@ -147,7 +147,7 @@ namespace DiversityProjects
     /// </summary>
     public class FormMaintenance : Form, DiversityWorkbench.Maintenance.iMaintenanceForm
     {
-        internal readonly DiversityWorkbench.Maintenance.Synchronize.UserControlSynchronizeTerm[] Controls2 =
+        internal readonly DiversityWorkbench.Maintenance.Synchronize.UserControlSynchronizeTerm[] SynchronizeTermControls =
             new DiversityWorkbench.Maintenance.Synchronize.UserControlSynchronizeTerm[2];
 
         public FormMaintenance()
@@ -155,13 +155,13 @@ namespace DiversityProjects
             this.Text = "Database tools";
             this.Size = new System.Drawing.Size(900, 640);
             TabControl Tabs = new TabControl() { Dock = DockStyle.Fill };
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < this.SynchronizeTermControls.Length; i++)
             {
                 DiversityWorkbench.Maintenance.Synchronize.SynchronizeTerm S = new DiversityWorkbench.Maintenance.Synchronize.SynchronizeTerm(i == 1,
                     "ProjectDescriptor", "Content", "ContentURI", "ElementID", "ProjectDescriptorElement", "DisplayText", "Descriptor:", "Project", "ProjectID", "Project");
-                this.Controls2[i] = new DiversityWorkbench.Maintenance.Synchronize.UserControlSynchronizeTerm(S, this) { Dock = DockStyle.Fill };
+                this.SynchronizeTermControls[i] = new DiversityWorkbench.Maintenance.Synchronize.UserControlSynchronizeTerm(S, this) { Dock = DockStyle.Fill };
                 TabPage P = new TabPage(i == 0 ? "Link descriptors to terms" : "Differences of linked descriptors");
-                P.Controls.Add(this.Controls2[i]);
+                P.Controls.Add(this.SynchronizeTermControls[i]);
                 Tabs.TabPages.Add(P);
             }
             this.Controls.Add(Tabs);
