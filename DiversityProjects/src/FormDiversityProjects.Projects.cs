@@ -27,10 +27,9 @@ namespace DiversityProjects
                 }
                 foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
                     A.Fill(this.dataSetDiversityProjects.Tables[A.TableName], -1);
-                foreach (Control G in new Control[] { this.dataGridViewSettings, this.dataGridViewAgents, this.dataGridViewRoles, this.dataGridViewLicense,
+                foreach (DataGridView Grid in new DataGridView[] { this.dataGridViewSettings, this.dataGridViewAgents, this.dataGridViewRoles, this.dataGridViewLicense,
                     this.dataGridViewResources, this.dataGridViewReferences, this.dataGridViewDescriptor, this.dataGridViewID, this.dataGridViewArchive, this.dataGridViewArchiveIdentifier })
                 {
-                    DataGridView Grid = (DataGridView)G;
                     object Source = Grid.DataSource;
                     Grid.AutoGenerateColumns = true;
                     Grid.DataSource = null;
