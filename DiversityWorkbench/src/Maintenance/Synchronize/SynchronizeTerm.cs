@@ -91,8 +91,8 @@ namespace DiversityWorkbench.Maintenance.Synchronize
         {
             DataTable dt = new DataTable();
             string Error = "";
-            FormFunctions.SqlFillTable("SELECT " + Q(this._RestrictionColumn) + " AS Value, " + Q(this._RestrictionDisplayColumn) + " AS Display FROM "
-                + Q(this._RestrictionTable) + " ORDER BY " + Q(this._RestrictionDisplayColumn), ref dt, ref Error);
+            FormFunctions.SqlFillTable("SELECT " + QuoteName(this._RestrictionColumn) + " AS Value, " + QuoteName(this._RestrictionDisplayColumn) + " AS Display FROM "
+                + QuoteName(this._RestrictionTable) + " ORDER BY " + QuoteName(this._RestrictionDisplayColumn), ref dt, ref Error);
             return dt;
         }
 
@@ -105,8 +105,8 @@ namespace DiversityWorkbench.Maintenance.Synchronize
         {
             DataTable dt = new DataTable();
             string Error = "";
-            FormFunctions.SqlFillTable("SELECT DISTINCT M." + Q(this._MainTablePKcolumnName) + ", M." + Q(this._MainTableDisplayColumn) + " AS Project FROM "
-                + Q(this._MainTable) + " M INNER JOIN " + Q(this._Table) + " T ON T." + Q(this._MainTablePKcolumnName) + " = M." + Q(this._MainTablePKcolumnName)
+            FormFunctions.SqlFillTable("SELECT DISTINCT M." + QuoteName(this._MainTablePKcolumnName) + ", M." + QuoteName(this._MainTableDisplayColumn) + " AS Project FROM "
+                + QuoteName(this._MainTable) + " M INNER JOIN " + QuoteName(this._Table) + " T ON T." + QuoteName(this._MainTablePKcolumnName) + " = M." + QuoteName(this._MainTablePKcolumnName)
                 + " WHERE " + this.LinkedCondition(Linked) + " ORDER BY Project", ref dt, ref Error);
             return dt;
         }
@@ -161,7 +161,7 @@ namespace DiversityWorkbench.Maintenance.Synchronize
 
         private string LinkedCondition(bool Linked)
         {
-            return Linked ? "ISNULL(T." + Q(this._URIColumn) + ", '') <> ''" : "ISNULL(T." + Q(this._URIColumn) + ", '') = ''";
+            return Linked ? "ISNULL(T." + QuoteName(this._URIColumn) + ", '') <> ''" : "ISNULL(T." + QuoteName(this._URIColumn) + ", '') = ''";
         }
 
         /// <summary>
@@ -188,10 +188,10 @@ namespace DiversityWorkbench.Maintenance.Synchronize
                     string BaseURL = FormFunctions.SqlExecuteScalar(this._TermsDatabase, "SELECT TOP 1 BaseURL FROM DatabaseInfo", ref Error);
                     Dictionary<int, DataRow> Terms = this.Terms();
                     DataTable dtRows = new DataTable();
-                    FormFunctions.SqlFillTable("SELECT T." + Q(this._MainTablePKcolumnName) + ", T." + Q(this._TextColumn) + ", T." + Q(this._URIColumn)
-                        + ", M." + Q(this._MainTableDisplayColumn) + " FROM " + Q(this._Table) + " T INNER JOIN " + Q(this._MainTable) + " M ON M." + Q(this._MainTablePKcolumnName)
-                        + " = T." + Q(this._MainTablePKcolumnName) + " WHERE " + this.LinkedCondition(this._Linked) + " AND T." + Q(this._MainTablePKcolumnName)
-                        + " = @P0 AND T." + Q(this._RestrictionColumn) + " = @P1 ORDER BY T." + Q(this._TextColumn), ref dtRows, ref Error, this._ProjectID, this._TableRestriction);
+                    FormFunctions.SqlFillTable("SELECT T." + QuoteName(this._MainTablePKcolumnName) + ", T." + QuoteName(this._TextColumn) + ", T." + QuoteName(this._URIColumn)
+                        + ", M." + QuoteName(this._MainTableDisplayColumn) + " FROM " + QuoteName(this._Table) + " T INNER JOIN " + QuoteName(this._MainTable) + " M ON M." + QuoteName(this._MainTablePKcolumnName)
+                        + " = T." + QuoteName(this._MainTablePKcolumnName) + " WHERE " + this.LinkedCondition(this._Linked) + " AND T." + QuoteName(this._MainTablePKcolumnName)
+                        + " = @P0 AND T." + QuoteName(this._RestrictionColumn) + " = @P1 ORDER BY T." + QuoteName(this._TextColumn), ref dtRows, ref Error, this._ProjectID, this._TableRestriction);
                     foreach (DataRow R in dtRows.Rows)
                     {
                         if (this._MaxResults != null && this._Result.Rows.Count >= this._MaxResults) break;
@@ -321,8 +321,8 @@ namespace DiversityWorkbench.Maintenance.Synchronize
             {
                 DataRow R = this._Result.Rows[i];
                 if (R["Update"] != DBNull.Value && (bool)R["Update"]
-                    && FormFunctions.SqlExecuteNonQuery("UPDATE " + Q(this._Table) + " SET " + Q(this._TextColumn) + " = @P0, " + Q(this._URIColumn) + " = @P1 WHERE "
-                    + Q(this._MainTablePKcolumnName) + " = @P2 AND " + Q(this._TextColumn) + " = @P3 AND " + Q(this._RestrictionColumn) + " = @P4",
+                    && FormFunctions.SqlExecuteNonQuery("UPDATE " + QuoteName(this._Table) + " SET " + QuoteName(this._TextColumn) + " = @P0, " + QuoteName(this._URIColumn) + " = @P1 WHERE "
+                    + QuoteName(this._MainTablePKcolumnName) + " = @P2 AND " + QuoteName(this._TextColumn) + " = @P3 AND " + QuoteName(this._RestrictionColumn) + " = @P4",
                     ref Error, R["Term"], R["URI"], this._ResultKeys[i][0], this._ResultKeys[i][1], this._TableRestriction))
                     Done++;
                 if (P != null) P.Value = i + 1;
@@ -345,7 +345,7 @@ namespace DiversityWorkbench.Maintenance.Synchronize
         {
             DataTable dt = new DataTable();
             string Error = "";
-            FormFunctions.SqlFillTable("SELECT * FROM " + Q(this._MainTable) + " WHERE " + Q(this._MainTablePKcolumnName) + " = @P0", ref dt, ref Error, ID);
+            FormFunctions.SqlFillTable("SELECT * FROM " + QuoteName(this._MainTable) + " WHERE " + QuoteName(this._MainTablePKcolumnName) + " = @P0", ref dt, ref Error, ID);
             Form F = new Form() { Text = this._MainTable + " " + ID.ToString(), Width = Width, Height = Height, StartPosition = FormStartPosition.CenterParent };
             F.Controls.Add(new DataGridView() { Dock = DockStyle.Fill, DataSource = dt, ReadOnly = true });
             F.Show();
@@ -353,6 +353,6 @@ namespace DiversityWorkbench.Maintenance.Synchronize
 
         #endregion
 
-        private static string Q(string Name) { return "[" + Name.Replace("]", "]]") + "]"; }
+        private static string QuoteName(string Name) { return "[" + Name.Replace("]", "]]") + "]"; }
     }
 }
