@@ -261,7 +261,7 @@ namespace DiversityWorkbench.Maintenance.Synchronize
                 System.Windows.Forms.MessageBox.Show("Please select a dataset");
                 return;
             }
-            int VialID = 0;
+            int MainTableID = 0;
             int i = this.dataGridView.SelectedCells[0].RowIndex;
             bool isDataTable = false;
             // Details work only when the grid is bound to a DataTable that contains the main table
@@ -270,8 +270,8 @@ namespace DiversityWorkbench.Maintenance.Synchronize
                 isDataTable = ((System.Data.DataTable)this.dataGridView.DataSource).Columns.Contains(this._SynchronizeTerm.MainTablePKcolumnName);
             // The details window is sized 40 pixels smaller than the maintenance form in each
             // direction, for example 800 x 600 gives 760 x 560.
-            if (isDataTable && int.TryParse(this.dataGridView.Rows[i].Cells[this._SynchronizeTerm.MainTablePKcolumnName].Value.ToString(), out VialID))
-                this._SynchronizeTerm.ShowDetails(VialID, this._MaintenanceForm.FormWidth() - 40, this._MaintenanceForm.FormHeight() - 40);
+            if (isDataTable && int.TryParse(this.dataGridView.Rows[i].Cells[this._SynchronizeTerm.MainTablePKcolumnName].Value.ToString(), out MainTableID))
+                this._SynchronizeTerm.ShowDetails(MainTableID, this._MaintenanceForm.FormWidth() - 40, this._MaintenanceForm.FormHeight() - 40);
             else
                 System.Windows.Forms.MessageBox.Show("Dataset in database can only be checked if you include the accession number before searching");
         }
