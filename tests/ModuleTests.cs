@@ -24,7 +24,7 @@ namespace DiversityProjects.Tests
             string Base = "https://" + this._Db.Name + ".test/project/";
             Assert.True(this._Db.Form.SetDatabaseInfo("BaseURL", Base, ref Error), Error);
             int Linked = this._Db.Form.InsertProject("Linked from a collection", null, ref Error);
-            int Other = this._Db.Form.InsertProject("Not linked", null, ref Error);
+            this._Db.Form.InsertProject("Not linked", null, ref Error);
             int ProxyID = new Random().Next(1, 1000000000);
             Assert.True(FormFunctions.SqlExecuteNonQuery(Collection, "INSERT INTO ProjectProxy (ProjectID, Project, ProjectURI) VALUES (@P0, 'Herbarium', @P1)", ref Error, ProxyID, Base + Linked.ToString()), Error);
             try

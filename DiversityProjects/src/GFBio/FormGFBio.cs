@@ -120,8 +120,7 @@ namespace DiversityProjects.GFBio
             if (!int.TryParse(FormFunctions.SqlExecuteScalar("INSERT INTO Project (Project) VALUES (@P0); SELECT SCOPE_IDENTITY()", ref Error,
                 Name.Trim().Length > 0 ? Name.Trim() : "GFBio submission"), out ProjectID))
                 return -1;
-            Project P = new Project(ProjectID, Values, AgentsDatabase, AgentsProjectID);
-            return P.ImportData(ref Error) ? ProjectID : -1;
+            return new Project(ProjectID, Values, AgentsDatabase, AgentsProjectID).ImportData(ref Error) ? ProjectID : -1;
         }
 
         /// <summary>
