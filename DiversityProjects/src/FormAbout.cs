@@ -21,7 +21,6 @@ namespace DiversityProjects
             // The description is read from the assembly holding FormAbout itself, not the entry or
             // toolkit assembly, so the text follows this project's AssemblyDescription.
             System.Reflection.Assembly a = typeof(FormAbout).Assembly;
-            string n = a.GetName().Name;
             if (System.Attribute.IsDefined(a, typeof(System.Reflection.AssemblyDescriptionAttribute)))
             {
                 System.Reflection.AssemblyDescriptionAttribute d = (System.Reflection.AssemblyDescriptionAttribute)System.Attribute.GetCustomAttribute(a, typeof(System.Reflection.AssemblyDescriptionAttribute));
