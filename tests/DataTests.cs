@@ -64,11 +64,21 @@ namespace DiversityProjects.Tests
             string Error = "", Report = "";
             int ID = this._Db.Form.InsertProject("Archived", null, ref Error);
             this._Db.Execute("INSERT INTO ProjectIdentifier (ProjectID, Identifier) VALUES (@P0, 'A-1')", ID);
+            this._Db.Execute("INSERT INTO ProjectAgent (ProjectID, AgentName) VALUES (@P0, 'Berg, Ulla')", ID);
+            this._Db.Execute("INSERT INTO ProjectAgentRole (ProjectID, AgentName, AgentURI, AgentRole, ProjectAgentID) SELECT ProjectID, AgentName, '', 'Author', ProjectAgentID FROM ProjectAgent WHERE ProjectID = @P0", ID);
+            this._Db.Execute("INSERT INTO ProjectArchive (ProjectID) VALUES (@P0)", ID);
+            this._Db.Execute("INSERT INTO ProjectArchiveIdentifier (ArchiveID, Identifier) SELECT ArchiveID, 'HRZ-1' FROM ProjectArchive WHERE ProjectID = @P0", ID);
+            // the project with its agent and archive is shown in the window, then reset and restored as the menu does it
+            this._Db.Form.SelectProject(ID);
             string Folder = this._Db.Form.CreateArchive(this._Db.Form.ProjectIDs(), ref Error);
             string Count = this._Db.Scalar("SELECT COUNT(*) FROM Project");
             Assert.True(this._Db.Form.ResetDatabase(ref Error), Error);
             Assert.Equal("0", this._Db.Scalar("SELECT COUNT(*) FROM Project"));
             Assert.True(this._Db.Form.RestoreArchive(Folder, ref Report), Report);
+            this._Db.Form.FillProjectTree();
+            Assert.True(this._Db.Form.SaveProject(ref Error), Error);
+            Assert.Single(DatabaseFixture.Field<BindingSource>(this._Db.Form, "projectAgentRoleBindingSource"));
+            Assert.Single(DatabaseFixture.Field<BindingSource>(this._Db.Form, "projectArchiveIdentifierBindingSource"));
             Assert.Equal(Count, this._Db.Scalar("SELECT COUNT(*) FROM Project"));
             Assert.Equal("A-1", this._Db.Scalar("SELECT Identifier FROM ProjectIdentifier WHERE ProjectID = @P0", ID));
             Assert.Contains("name=\"ProjectIdentifier\"", File.ReadAllText(this._Db.Form.CreateSchema()));

@@ -25,6 +25,8 @@ namespace DiversityProjects
                     T.Clear();
                     T.Columns.Clear();
                 }
+                // the filters of the roles and archive identifiers are bound to the columns cleared here: a project selected sets them anew
+                this.projectAgentRoleBindingSource.Filter = this.projectArchiveIdentifierBindingSource.Filter = "1 = 0";
                 foreach (DataSetDiversityProjectsTableAdapters.TableAdapterBase A in this.Adapters)
                     A.Fill(this.dataSetDiversityProjects.Tables[A.TableName], -1);
                 foreach (DataGridView Grid in new DataGridView[] { this.dataGridViewSettings, this.dataGridViewAgents, this.dataGridViewRoles, this.dataGridViewLicense,
