@@ -46,6 +46,12 @@ namespace DiversityProjects.Tests
                 Assert.Equal("Update from 02.01.22 to 02.01.23 done\r\nUpdate from 02.01.23 to 02.01.24 done\r\n", Report);
                 Assert.Equal("Publisher", FormFunctions.SqlExecuteScalar("SELECT Code FROM ProjectAgentRole_Enum WHERE Code = 'Publisher'", ref Error));
                 Assert.Equal("0", FormFunctions.SqlExecuteScalar("SELECT COUNT(*) FROM ProjectArchiveFormat_Enum", ref Error));
+                // a database that a newer program has updated asks for a newer client: Update client is offered
+                Assert.True(FormFunctions.SqlExecuteNonQuery("UPDATE DatabaseInfo SET ClientVersion = '9.0.0'", ref Error), Error);
+                Assert.True(Form.Connect(Settings.ServerConnection, ref Error), Error);
+                Assert.True(DatabaseFixture.Field<System.Windows.Forms.ToolStripMenuItem>(Form, "updateToolStripMenuItem").Available);
+                // it offers the download page (Mono's message box shows its text but holds no control for it)
+                Assert.Equal("Yes\nNo\nUpdate client\n", DatabaseFixture.CloseMessages(delegate { DatabaseFixture.Call(Form, "updateClientToolStripMenuItem_Click", null, null); }));
             }
             finally
             {

@@ -97,7 +97,8 @@ namespace DiversityProjects
             this.Text = "DiversityProjects - " + Server.DisplayText;
             this.administrationToolStripMenuItem.Visible = true;
             string Version = this.DatabaseVersion();
-            this.updateToolStripMenuItem.Visible = string.Compare(Version, Properties.Settings.Default.DatabaseVersion) < 0;
+            string Required;
+            this.updateToolStripMenuItem.Visible = string.Compare(Version, Properties.Settings.Default.DatabaseVersion) < 0 || !this.ClientIsCurrent(out Required);
             this._ProjectID = -1;
             if (Version == Properties.Settings.Default.DatabaseVersion)
                 this.initData();
