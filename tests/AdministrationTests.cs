@@ -62,16 +62,30 @@ namespace DiversityProjects.Tests
         }
 
         [Fact]
-        public void DatabaseRenamedIsConnectedUnderItsNewName()
+        public void DatabaseRenamedIsConnectedUnderItsNewNameAndKeepsItsLogins()
         {
-            string Error = "", Old = Settings.ServerConnection.DatabaseName;
+            string Error = "", Old = Settings.ServerConnection.DatabaseName, Login = "dp_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Assert.False(this._Db.Form.RenameDatabase("", ref Error));
             Assert.StartsWith("Please give a name", Error);
             Error = "";
-            Assert.True(this._Db.Form.RenameDatabase(Old + "_r", ref Error), Error);
-            Assert.Equal(Old + "_r", Settings.ServerConnection.DatabaseName);
-            Assert.Equal("02.01.24", this._Db.Form.DatabaseVersion());
-            Assert.True(this._Db.Form.RenameDatabase(Old, ref Error), Error);
+            Assert.True(this._Db.Form.AddLogin(Login, "pw-r2", false, ref Error), Error);
+            try
+            {
+                Assert.True(this._Db.Form.RenameDatabase(Old + "_r", ref Error), Error);
+                Assert.Equal(Old + "_r", Settings.ServerConnection.DatabaseName);
+                Assert.Equal("02.01.24", this._Db.Form.DatabaseVersion());
+                // the login keeps its read access under the new name, and none is left under the old one
+                ServerConnection Reader = Settings.ServerConnection.Copy(Old + "_r");
+                Reader.IsTrustedConnection = false;
+                Reader.LoginName = Login;
+                Reader.Password = "pw-r2";
+                Assert.Equal("02.01.24", FormFunctions.SqlExecuteScalar(Reader, "SELECT Version FROM DatabaseInfo", ref Error));
+                Assert.False(FormFunctions.SqlExecuteNonQuery(Reader, "INSERT INTO Project (Project) VALUES ('x')", ref Error));
+                Assert.Equal("0", this._Db.Scalar("SELECT COUNT(*) FROM INFORMATION_SCHEMA.SCHEMA_PRIVILEGES WHERE TABLE_SCHEMA = @P0", Old));
+                Error = "";
+                Assert.True(this._Db.Form.RenameDatabase(Old, ref Error), Error);
+            }
+            finally { FormFunctions.SqlExecuteNonQuery("DROP USER '" + Login + "'@'%'", ref Error); }
         }
 
         [Fact]

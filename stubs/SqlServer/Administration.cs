@@ -69,6 +69,13 @@ namespace SqlServerStandIn
             }
             foreach (string table in tables)
                 Execute(Connection, "RENAME TABLE " + f + ".`" + table.Replace("`", "``") + "` TO " + t + ".`" + table.Replace("`", "``") + "`");
+            // the users of the database keep their rights under its new name, as on SQL Server
+            using (MySqlCommand c = new MySqlCommand("UPDATE mysql.db SET Db = @T WHERE Db = @D; FLUSH PRIVILEGES", Connection))
+            {
+                c.Parameters.AddWithValue("@D", From);
+                c.Parameters.AddWithValue("@T", To);
+                c.ExecuteNonQuery();
+            }
             Execute(Connection, "DROP DATABASE " + f);
         }
 
