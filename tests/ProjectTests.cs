@@ -106,6 +106,34 @@ namespace DiversityProjects.Tests
             F.Hide();
         }
 
+        [Fact]
+        public void NameAndDescriptionAreWrittenOnlyWhenTyped()
+        {
+            FormDiversityProjects F = this._Db.Form;
+            string Error = "";
+            int ID = F.InsertProject("Lichen survey Alps", null, ref Error);
+            DataTable P = DatabaseFixture.Field<DataSet>(F, "dataSetDiversityProjects").Tables["Project"];
+            TextBox Description = DatabaseFixture.Field<TextBox>(F, "textBoxProjectDescription");
+            int Changes = 0;
+            DataRowChangeEventHandler Count = delegate (object sender, DataRowChangeEventArgs e) { if (e.Action == DataRowAction.Change) Changes++; };
+            P.RowChanged += Count;
+            F.Show();
+            // both boxes are entered and left for the tree without typing
+            F.ActiveControl = Description;
+            F.ActiveControl = DatabaseFixture.Field<TextBox>(F, "textBoxProject");
+            F.ActiveControl = DatabaseFixture.Field<TreeView>(F, "treeViewProjects");
+            Assert.True(F.SaveProject(ref Error), Error);
+            P.RowChanged -= Count;
+            Assert.Equal(0, Changes);
+            Assert.Equal(System.DBNull.Value, P.Rows[0]["ProjectDescription"]);
+            F.ActiveControl = Description;
+            Description.Text = "Crustose lichens";
+            F.ActiveControl = DatabaseFixture.Field<TreeView>(F, "treeViewProjects");
+            Assert.True(F.SaveProject(ref Error), Error);
+            Assert.Equal("Crustose lichens", this._Db.Scalar("SELECT ProjectDescription FROM Project WHERE ProjectID = @P0", ID));
+            F.Hide();
+        }
+
         private void Add(string ToolStrip)
         {
             DatabaseFixture.Field<ToolStrip>(this._Db.Form, ToolStrip).Items["toolStripButtonAdd"].PerformClick();

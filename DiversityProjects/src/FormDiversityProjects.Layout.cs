@@ -157,7 +157,8 @@ namespace DiversityProjects
             this.tableLayoutPanelProject.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanelProject.Controls.Add(new Label() { Text = "Project:", AutoSize = true, Anchor = AnchorStyles.Right }, 0, 0);
             this.textBoxProject.Dock = DockStyle.Fill;
-            this.textBoxProject.DataBindings.Add(new Binding("Text", this.projectBindingSource, "Project", true));
+            this.textBoxProject.DataBindings.Add(new Binding("Text", this.projectBindingSource, "Project", true, DataSourceUpdateMode.Never));
+            this.textBoxProject.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxProject_Validating);
             this.tableLayoutPanelProject.Controls.Add(this.textBoxProject, 1, 0);
             this.splitContainerNotesAndLabel.Dock = DockStyle.Fill;
             this.splitContainerNotesAndLabel.Panel2Collapsed = true;
@@ -166,7 +167,8 @@ namespace DiversityProjects
             this.textBoxProjectDescription.Dock = DockStyle.Fill;
             this.textBoxProjectDescription.Multiline = true;
             this.textBoxProjectDescription.ScrollBars = ScrollBars.Vertical;
-            this.textBoxProjectDescription.DataBindings.Add(new Binding("Text", this.projectBindingSource, "ProjectDescription", true));
+            this.textBoxProjectDescription.DataBindings.Add(new Binding("Text", this.projectBindingSource, "ProjectDescription", true, DataSourceUpdateMode.Never));
+            this.textBoxProjectDescription.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxProject_Validating);
             this.splitContainerNotesAndLabel.Panel1.Controls.Add(this.textBoxProjectDescription);
             this.splitContainerNotesAndLabel.Panel1.Controls.Add(new Label() { Text = "Description:", Dock = DockStyle.Top, Height = 16 });
             this.projectBindingSource.DataSource = this.dataSetDiversityProjects;

@@ -183,6 +183,16 @@ namespace DiversityProjects
         }
 
         /// <summary>
+        /// Writes the text of the name or description box into the project only where it differs from the stored value
+        /// </summary>
+        private void textBoxProject_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            TextBox Box = (TextBox)sender;
+            DataRowView Row = this.projectBindingSource.Current as DataRowView;
+            if (Row != null && Box.Text != Row[Box.DataBindings[0].BindingMemberInfo.BindingField].ToString()) Box.DataBindings[0].WriteValue();
+        }
+
+        /// <summary>
         /// Writes the edits of the selected project through the adapters
         /// </summary>
         internal bool SaveProject(ref string Error)
